@@ -1,0 +1,13 @@
+namespace ElroLix.COMManager {
+	using System.Xml.Serialization;
+	using System.Web.Services.Protocols;
+	using System.Web.Services;
+	
+	/// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
+    public delegate void RegisterCOMCompletedEventHandler(object sender, RegisterCOMCompletedEventArgs e);
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "2.0.50727.42")]
+    public delegate void UnregisterCOMCompletedEventHandler(object sender, UnregisterCOMCompletedEventArgs e);
+}
