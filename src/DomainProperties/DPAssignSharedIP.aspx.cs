@@ -67,7 +67,7 @@ namespace ElroLix.DomainProperties
             {
                 DomainProperties objDomainProperties = new DomainProperties();
                 // The trailing null is the optional parameter node, so no extra options are sent.
-                objResponse = objDomainProperties.AssignSharedIP(strHostUserName, strHostPassword, strOwnerName, strIPAddress, strWebsiteName,null);
+                objResponse = objDomainProperties.AssignSharedIP(strHostUserName, strHostPassword, strWebsiteName, strIPAddress, strOwnerName,null);
             }
             catch
             {

@@ -85,7 +85,7 @@ namespace ElroLix.DomainProperties
 			try
 			{			
 				DomainProperties objDomainProperties = new DomainProperties();
-				objResult = objDomainProperties.DeleteHostHeader(strHostUserName,strHostPassword,strOwnerName,strHostHeader,strWebsiteName,null);
+				objResult = objDomainProperties.DeleteHostHeader(strHostUserName,strHostPassword,strWebsiteName,strHostHeader,strOwnerName,null);
 				
 			}
 			catch

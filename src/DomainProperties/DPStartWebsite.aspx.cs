@@ -107,7 +107,7 @@ namespace ElroLix.DomainProperties
             try
             {
                 DomainProperties objCommon = new DomainProperties();
-                objresponse = objCommon.StartWebsite(strHostUserName, strHostPassword, strOwnerName, strWebsiteName,null);
+                objresponse = objCommon.StartWebsite(strHostUserName, strHostPassword, strWebsiteName, strOwnerName,null);
 
             }
             catch

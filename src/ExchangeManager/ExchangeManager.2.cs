@@ -33,13 +33,13 @@ namespace ElroLix.ExchangeManager {
         /// InvokeAsync, which supplies an InvokeCompletedEventArgs.
         /// </summary>
         private void OnGetExchangeMailboxAdvancePropertiesOperationCompleted(object arg) {
-            // When cj is null the outcome is dropped here, including any Error, and nothing is
+            // When no handler is attached the outcome is dropped here, including any Error, and nothing is
             // thrown.
-            if ((this.cj != null)) {
+            if ((this.GetExchangeMailboxAdvancePropertiesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error and Cancelled are passed along rather than thrown. A failure in the
                 // event-based form reaches the caller only through these arguments.
-                this.cj(this, new GetExchangeMailboxAdvancePropertiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetExchangeMailboxAdvancePropertiesCompleted(this, new GetExchangeMailboxAdvancePropertiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -126,9 +126,9 @@ namespace ElroLix.ExchangeManager {
         /// When ck is null the result, including any Error, is discarded.
         /// </summary>
         private void OnSetExchangeMailboxAdvancePropertiesOperationCompleted(object arg) {
-            if ((this.ck != null)) {
+            if ((this.SetExchangeMailboxAdvancePropertiesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ck(this, new SetExchangeMailboxAdvancePropertiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SetExchangeMailboxAdvancePropertiesCompleted(this, new SetExchangeMailboxAdvancePropertiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -186,9 +186,9 @@ namespace ElroLix.ExchangeManager {
         
         private void OnEnableExchangeMailboxOperationCompleted(object arg) {
             // When cl is null the result, including any Error, is discarded.
-            if ((this.cl != null)) {
+            if ((this.EnableExchangeMailboxCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cl(this, new EnableExchangeMailboxCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.EnableExchangeMailboxCompleted(this, new EnableExchangeMailboxCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -240,9 +240,9 @@ namespace ElroLix.ExchangeManager {
         
         private void OnDisableExchangeMailboxOperationCompleted(object arg) {
             // When cm is null the result, including any Error, is discarded.
-            if ((this.cm != null)) {
+            if ((this.DisableExchangeMailboxCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cm(this, new DisableExchangeMailboxCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DisableExchangeMailboxCompleted(this, new DisableExchangeMailboxCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -308,9 +308,9 @@ namespace ElroLix.ExchangeManager {
         
         private void OnDeleteExchangeMailboxOperationCompleted(object arg) {
             // When cn is null the result, including any Error, is discarded.
-            if ((this.cn != null)) {
+            if ((this.DeleteExchangeMailboxCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cn(this, new DeleteExchangeMailboxCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteExchangeMailboxCompleted(this, new DeleteExchangeMailboxCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -364,9 +364,9 @@ namespace ElroLix.ExchangeManager {
         
         private void OnGetExchangeMailboxEmailAddressesOperationCompleted(object arg) {
             // When co is null the result, including any Error, is discarded.
-            if ((this.co != null)) {
+            if ((this.GetExchangeMailboxEmailAddressesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.co(this, new GetExchangeMailboxEmailAddressesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetExchangeMailboxEmailAddressesCompleted(this, new GetExchangeMailboxEmailAddressesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -430,9 +430,9 @@ namespace ElroLix.ExchangeManager {
         
         private void OnAddExchangeMailboxEmailAddressOperationCompleted(object arg) {
             // When cp is null the result, including any Error, is discarded.
-            if ((this.cp != null)) {
+            if ((this.AddExchangeMailboxEmailAddressCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cp(this, new AddExchangeMailboxEmailAddressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AddExchangeMailboxEmailAddressCompleted(this, new AddExchangeMailboxEmailAddressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -492,9 +492,9 @@ namespace ElroLix.ExchangeManager {
         
         private void OnSetExchangeMailboxEmailAddressAsPrimaryOperationCompleted(object arg) {
             // When cq is null the result, including any Error, is discarded.
-            if ((this.cq != null)) {
+            if ((this.SetExchangeMailboxEmailAddressAsPrimaryCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cq(this, new SetExchangeMailboxEmailAddressAsPrimaryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SetExchangeMailboxEmailAddressAsPrimaryCompleted(this, new SetExchangeMailboxEmailAddressAsPrimaryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -554,9 +554,9 @@ namespace ElroLix.ExchangeManager {
         
         private void OnRemoveExchangeMailboxEmailAddressOperationCompleted(object arg) {
             // When cr is null the result, including any Error, is discarded.
-            if ((this.cr != null)) {
+            if ((this.RemoveExchangeMailboxEmailAddressCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cr(this, new RemoveExchangeMailboxEmailAddressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.RemoveExchangeMailboxEmailAddressCompleted(this, new RemoveExchangeMailboxEmailAddressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -67,13 +67,13 @@ namespace ElroLix.ExchangeManager {
         private void OnSetExchangeMailListAdvancePropertiesOperationCompleted(object arg) {
             // When dc is null, the outcome of the call, including any error, is dropped without
             // notice.
-            if ((this.dc != null)) {
+            if ((this.SetExchangeMailListAdvancePropertiesCompleted != null)) {
                 // InvokeAsync always hands its completion callback an InvokeCompletedEventArgs, so
                 // this cast holds for every call started by the method above.
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results is passed on even when Error is set or Cancelled is true. In that case
                 // it holds no usable reply.
-                this.dc(this, new SetExchangeMailListAdvancePropertiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SetExchangeMailListAdvancePropertiesCompleted(this, new SetExchangeMailListAdvancePropertiesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -140,9 +140,9 @@ namespace ElroLix.ExchangeManager {
         private void OnDeleteExchangeMailListOperationCompleted(object arg) {
             // When dd is null, the outcome of the delete is lost, including an error from the
             // server.
-            if ((this.dd != null)) {
+            if ((this.DeleteExchangeMailListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dd(this, new DeleteExchangeMailListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteExchangeMailListCompleted(this, new DeleteExchangeMailListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -200,9 +200,9 @@ namespace ElroLix.ExchangeManager {
         
         private void OnGetExchangeMailListEmailAddressesOperationCompleted(object arg) {
             // When de is null, the address list returned by the server is dropped.
-            if ((this.de != null)) {
+            if ((this.GetExchangeMailListEmailAddressesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.de(this, new GetExchangeMailListEmailAddressesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetExchangeMailListEmailAddressesCompleted(this, new GetExchangeMailListEmailAddressesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -266,9 +266,9 @@ namespace ElroLix.ExchangeManager {
         
         private void OnAddExchangeMailListEmailAddressOperationCompleted(object arg) {
             // When df is null, nothing reports whether the address was added.
-            if ((this.df != null)) {
+            if ((this.AddExchangeMailListEmailAddressCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.df(this, new AddExchangeMailListEmailAddressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.AddExchangeMailListEmailAddressCompleted(this, new AddExchangeMailListEmailAddressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -331,9 +331,9 @@ namespace ElroLix.ExchangeManager {
         
         private void OnSetExchangeMailListEmailAddressAsPrimaryOperationCompleted(object arg) {
             // When dg is null, the result of setting the primary address is dropped.
-            if ((this.dg != null)) {
+            if ((this.SetExchangeMailListEmailAddressAsPrimaryCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dg(this, new SetExchangeMailListEmailAddressAsPrimaryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SetExchangeMailListEmailAddressAsPrimaryCompleted(this, new SetExchangeMailListEmailAddressAsPrimaryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -396,9 +396,9 @@ namespace ElroLix.ExchangeManager {
         
         private void OnRemoveExchangeMailListEmailAddressOperationCompleted(object arg) {
             // When dh is null, the result of the removal and any error are dropped.
-            if ((this.dh != null)) {
+            if ((this.RemoveExchangeMailListEmailAddressCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dh(this, new RemoveExchangeMailListEmailAddressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.RemoveExchangeMailListEmailAddressCompleted(this, new RemoveExchangeMailListEmailAddressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -455,9 +455,9 @@ namespace ElroLix.ExchangeManager {
         
         private void OnGetExchangeMailListAcceptedSendersOperationCompleted(object arg) {
             // When di is null, the accepted senders returned by the server are dropped.
-            if ((this.di != null)) {
+            if ((this.GetExchangeMailListAcceptedSendersCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.di(this, new GetExchangeMailListAcceptedSendersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetExchangeMailListAcceptedSendersCompleted(this, new GetExchangeMailListAcceptedSendersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -515,9 +515,9 @@ namespace ElroLix.ExchangeManager {
         
         private void OnSetExchangeMailListAcceptedSendersOperationCompleted(object arg) {
             // When dj is null, the outcome of setting accepted senders is lost.
-            if ((this.dj != null)) {
+            if ((this.SetExchangeMailListAcceptedSendersCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dj(this, new SetExchangeMailListAcceptedSendersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SetExchangeMailListAcceptedSendersCompleted(this, new SetExchangeMailListAcceptedSendersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -574,9 +574,9 @@ namespace ElroLix.ExchangeManager {
         
         private void OnGetExchangeMailListRejectedSendersOperationCompleted(object arg) {
             // When dk is null, the rejected senders returned by the server are dropped.
-            if ((this.dk != null)) {
+            if ((this.GetExchangeMailListRejectedSendersCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.dk(this, new GetExchangeMailListRejectedSendersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetExchangeMailListRejectedSendersCompleted(this, new GetExchangeMailListRejectedSendersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

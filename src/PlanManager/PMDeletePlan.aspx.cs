@@ -97,7 +97,7 @@ namespace ElroLix.PlanManager
             try
             {
                 PlanManager objPlanManager = new PlanManager();
-                objResponse = objPlanManager.DeletePlan(strHostUserName, strHostPassword, strOwnerName, strPlanName, null);
+                objResponse = objPlanManager.DeletePlan(strHostUserName, strHostPassword, strPlanName, strOwnerName, null);
             }
             catch
             {

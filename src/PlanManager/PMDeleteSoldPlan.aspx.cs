@@ -114,7 +114,7 @@ namespace ElroLix.PlanManager
 			{
 				ElroLix.PlanManager.PlanManager PlanObj=new ElroLix.PlanManager.PlanManager();
 
-				HostResponse=PlanObj.DeleteSoldPlan(strHostUserName,strHostPassword,strOwnerName,nSoldPlanID,null);
+				HostResponse=PlanObj.DeleteSoldPlan(strHostUserName,strHostPassword,nSoldPlanID,strOwnerName,null);
 			}
 			catch
 			{
