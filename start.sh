@@ -25,7 +25,7 @@ nohup fastcgi-mono-server4 /applications=/:"$ROOT/src/",/HC7API:"$ROOT/stubs/HC7
 echo $! > "$RUN/mono.pid"
 nginx -p "$RUN/" -c "$RUN/nginx.conf"
 for i in $(seq 1 60); do
-    curl -s -o /dev/null http://localhost/Contents.aspx && break
+    curl -sf -o /dev/null http://localhost/Contents.aspx && break
     sleep 1
 done
 echo "http://localhost/Main.aspx"

@@ -179,6 +179,7 @@ namespace HC7API
                 case "add":
                     if (op.Number) f[op.Keys[0][1]] = (++lastNumber).ToString();
                     else if (item != null) return Fail(root, what + " already exists.");
+                    foreach (string[] k in op.Keys) if (Field(f, k[1]) == "") return Fail(root, k[1] + " is required.");
                     item = New(op, f);
                     foreach (KeyValuePair<string, string> kv in f) if (!item.ContainsKey(kv.Key)) item[kv.Key] = kv.Value;
                     items.Add(item);
