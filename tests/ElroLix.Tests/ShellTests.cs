@@ -28,7 +28,11 @@ namespace ElroLix.Tests
             var links = Regex.Matches(menu, "<a href=\"../../([^\"]+)\" target=\"main\">([^<]+)</a>")
                 .Select(m => (Url: m.Groups[1].Value, Title: m.Groups[2].Value)).ToList();
             foreach (var link in links.Where(l => l.Url != "Contents.aspx"))
-                Assert.Equal(link.Title, System.Net.WebUtility.HtmlDecode(browser.Get(link.Url).Text("header_lblHeader")));
+            {
+                var html = browser.Get(link.Url).Html;
+                var heading = Regex.Match(html, "<h2>(?:<span id=\"header_lblHeader\">)?([^<]*)<").Groups[1].Value;
+                Assert.Equal(link.Title, System.Net.WebUtility.HtmlDecode(heading));
+            }
 
             var src = Path.Combine(SiteFixture.Root, "src");
             var pages = Directory.GetFiles(src, "*.aspx", SearchOption.AllDirectories)

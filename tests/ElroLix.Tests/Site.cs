@@ -15,16 +15,19 @@ namespace ElroLix.Tests
     {
         public static readonly string Root = FindRoot();
 
+        // ELROLIX_NO_START=1 uses a site that is already running, and leaves it running.
+        static readonly bool started = Environment.GetEnvironmentVariable("ELROLIX_NO_START") != "1";
+
         public SiteFixture()
         {
-            Run("");
+            if (started) Run("");
             // The host compiles each page on its first request; warm the shared parts up once.
             new Browser().Get("Contents.aspx");
         }
 
         public void Dispose()
         {
-            Run("stop");
+            if (started) Run("stop");
         }
 
         static void Run(string args)

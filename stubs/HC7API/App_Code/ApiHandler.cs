@@ -14,7 +14,7 @@ namespace HC7API
     using System.Web;
     using System.Xml;
 
-    public class ApiHandler : IHttpHandler
+    public partial class ApiHandler : IHttpHandler
     {
         // One line an operation: Service.Operation verb Collection keys [options].
         // verb: add, list, get, set, del, call (checks the login and what it names, stores nothing),
@@ -26,13 +26,19 @@ namespace HC7API
         //          filter=Field,...  list filters from OptionalParam (empty means all);
         //          number  the first key is a number given out by the add;
         //          anyowner  the item is looked up whatever its owner.
-        static readonly string[] Spec = new string[] {
+        // The lines of each group of services stand in its own file beside this one (Spec.*.cs), with
+        // its hook: a method that answers what the lines above can't say, or returns null.
+        static readonly string[] UserSpec = new string[] {
             "UserManager.AddUser add User UserName=NewUserName",
             "UserManager.GetUsers list User",
             "UserManager.GetUserProfile get User UserName",
             "UserManager.SetUserProfile set User UserName",
             "UserManager.ChangeUserPassword set User UserName",
         };
+
+        delegate Answer Hook(string service, string name, Dictionary<string, string> f);
+
+        static readonly Hook[] Hooks = new Hook[] { DomainHook, PropertiesHook, PlanHook, MailboxHook, ListHook, MailDatabaseHook, OtherHook };
 
         static readonly object Lock = new object();
         static readonly Dictionary<string, List<Dictionary<string, string>>> Store = new Dictionary<string, List<Dictionary<string, string>>>();
@@ -51,7 +57,9 @@ namespace HC7API
 
         static ApiHandler()
         {
-            foreach (string line in Spec)
+            // The other files' fields are set by now: a static constructor runs after every initializer.
+            string[][] specs = new string[][] { UserSpec, DomainSpec, PropertiesSpec, PlanSpec, MailboxSpec, ListSpec, MailDatabaseSpec, OtherSpec };
+            foreach (string[] spec in specs) foreach (string line in spec)
             {
                 string[] w = line.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                 Op op = new Op();
@@ -147,13 +155,19 @@ namespace HC7API
         static Answer Run(string service, string name, Dictionary<string, string> f)
         {
             Op op;
-            if (!Ops.TryGetValue(service + "." + name, out op)) return Fail("Error", service + " has no operation " + name + ".");
+            if (!Ops.TryGetValue(service + "." + name, out op)) op = new Op { Verb = "call", Coll = "Error" };
             string root = op.Verb == "list" ? op.Coll + "s" : op.Coll;
             if (Field(f, "HostUserName") != ConfigurationManager.AppSettings["HostUserName"] || Field(f, "HostPassword") != ConfigurationManager.AppSettings["HostPassword"])
                 return Fail(root, "Invalid host user name or password.");
             if (!f.ContainsKey("OwnerName")) f["OwnerName"] = Field(f, "HostUserName");
             f.Remove("HostUserName");
             f.Remove("HostPassword");
+            foreach (Hook hook in Hooks)
+            {
+                Answer special = hook(service, name, f);
+                if (special != null) return special;
+            }
+            if (!Ops.ContainsKey(service + "." + name)) return Fail("Error", service + " has no operation " + name + ".");
 
             foreach (string[] p in op.Parents)
             {

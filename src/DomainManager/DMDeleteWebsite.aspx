@@ -1,0 +1,25 @@
+<%@ Page language="c#" Inherits="ElroLix.DomainManager.DMDeleteWebsite" %>
+<%@ Register TagPrefix="uc" TagName="Header" Src="../Includes/Header.ascx" %>
+<%@ Register TagPrefix="uc" TagName="Footer" Src="../Includes/Footer.ascx" %>
+<html>
+<head><title>Domain Manager - DeleteWebsite</title><script src="../Includes/ElroLix.js"></script></head>
+<body>
+<uc:Header id="header" runat="server" />
+<form id="Form1" method="post" runat="server">
+<p><asp:Label id="lblError" runat="server" Visible="False" /></p>
+<table>
+<tr><td>Host Name</td><td><asp:TextBox id="tbHostName" runat="server" />
+    <asp:RequiredFieldValidator id="RFVtbHostName" runat="server" ControlToValidate="tbHostName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
+<tr><td>Host Password</td><td><asp:TextBox id="tbHostPassword" runat="server" />
+    <asp:RequiredFieldValidator id="RFVtbHostPassword" runat="server" ControlToValidate="tbHostPassword" ErrorMessage="Required" Display="Dynamic" /></td></tr>
+<tr><td>Owner Name</td><td><asp:TextBox id="tbOwnerName" runat="server" />
+    <asp:RequiredFieldValidator id="RFVtbOwnerName" runat="server" ControlToValidate="tbOwnerName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
+<tr><td>Website Name</td><td><asp:TextBox id="tbWebsiteName" runat="server" />
+    <asp:RequiredFieldValidator id="RFvtbWebsiteName" runat="server" ControlToValidate="tbWebsiteName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
+<tr><td></td><td><asp:Button id="btnDeleteWebsite" runat="server" Text="DeleteWebsite" OnClick="btnDeleteWebsite_Click" /> <asp:Button id="btnDeleteWebsiteSOAP" runat="server" Text="DeleteWebsite (SOAP)" OnClick="btnDeleteWebsiteSOAP_Click" /></td></tr>
+</table>
+<p><asp:Label id="lblInfo" runat="server" Text="Fields marked Required must be filled in. The first button calls the proxy class, the SOAP button posts a SOAP envelope." /></p>
+</form>
+<uc:Footer id="Footer" runat="server" />
+</body>
+</html>
