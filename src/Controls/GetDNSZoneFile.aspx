@@ -1,1 +1,1 @@
-<%@ Page language="c#" Inherits="ElroLix.Controls.GetDNSZoneFile" %>
+<%@ Page language="c#" Inherits="ElroLix.Controls.GetDNSZoneFile" ContentType="text/xml" %>

@@ -36,7 +36,7 @@
 <tr><td>Simulate</td><td><asp:CheckBox id="chkSimulate" runat="server" /></td></tr>
 <tr><td>Ignore</td><td><asp:CheckBox id="chkIgnore" runat="server" /></td></tr>
 <tr><td>Cursor</td><td><asp:CheckBox id="chkCursor" runat="server" /></td></tr>
-<tr><td>chksetlocale</td><td><asp:CheckBox id="chksetlocale" runat="server" /></td></tr>
+<tr><td>Setlocale</td><td><asp:CheckBox id="chksetlocale" runat="server" /></td></tr>
 <tr><td>Pad</td><td><asp:CheckBox id="chkPad" runat="server" /></td></tr>
 <tr><td>SQLDescribe Col</td><td><asp:CheckBox id="chkSQLDescribeCol" runat="server" /></td></tr>
 <tr><td>Protocol</td><td><asp:CheckBox id="chkProtocol" runat="server" /></td></tr>

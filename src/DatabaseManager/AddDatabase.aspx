@@ -15,10 +15,12 @@
 <tr><td>Owner Name</td><td><asp:TextBox id="tbOwnerName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbOwnerName" runat="server" ControlToValidate="tbOwnerName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Database Type</td><td><asp:DropDownList id="selDatabaseType" runat="server">
-    <asp:ListItem Value="">TODO</asp:ListItem>
+    <asp:ListItem Value="MSSQL">MSSQL</asp:ListItem>
+    <asp:ListItem Value="MySQL">MySQL</asp:ListItem>
   </asp:DropDownList></td></tr>
 <tr><td>DBInstance Name</td><td><asp:TextBox id="tbDBInstanceName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbDBInstanceName" runat="server" ControlToValidate="tbDBInstanceName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
+<tr><td></td><td><a href="#" onclick="return loadXml('../Controls/GetDatabaseInstances.aspx', ['HostName', 'tbHostName', 'HostPassword', 'tbHostPassword', 'OwnerName', 'tbOwnerName', 'DatabaseType', 'selDatabaseType'], {})">Pick an instance of this database type</a></td></tr>
 <tr><td>Website Name</td><td><asp:TextBox id="tbWebsiteName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbWebsiteName" runat="server" ControlToValidate="tbWebsiteName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Database Name</td><td><asp:TextBox id="tbDatabaseName" runat="server" />

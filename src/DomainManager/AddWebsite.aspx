@@ -19,7 +19,9 @@
 <tr><td>Website Owner</td><td><asp:TextBox id="tbWebsiteOwner" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbWebsiteOwner" runat="server" ControlToValidate="tbWebsiteOwner" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Website Type</td><td><asp:DropDownList id="cmbWebsiteType" runat="server">
-    <asp:ListItem Value="">TODO</asp:ListItem>
+    <asp:ListItem Value="DNS&amp;Destination">DNS and destination</asp:ListItem>
+    <asp:ListItem Value="DNSOnly">DNS only</asp:ListItem>
+    <asp:ListItem Value="DestinationOnly">Destination only</asp:ListItem>
   </asp:DropDownList></td></tr>
 <tr><td>IPArress</td><td><asp:TextBox id="tbIPArress" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbIPArress" runat="server" ControlToValidate="tbIPArress" ErrorMessage="Required" Display="Dynamic" /></td></tr>

@@ -202,7 +202,7 @@ namespace ElroLix.DomainManager
 					"</Parameter><Parameter Name=\"DirectoryBrowsingAccess\">" + chkBrowsing.Checked.ToString() +
 					"</Parameter><Parameter Name=\"FrontPageExtensionsAccess\">" + chkFPageExtension.Checked.ToString() +
 					"</Parameter><Parameter Name=\"EnableDefaultDocument\">" + chkEnable.Checked.ToString() +
-					"</Parameter><Parameter Name=\"DefaultDocumentList \">" + System.Security.SecurityElement.Escape(tbDefDoc.Text) +
+					"</Parameter><Parameter Name=\"DefaultDocumentList\">" + System.Security.SecurityElement.Escape(tbDefDoc.Text) +
 					"</Parameter></Parameters>";
 				
 				//soap response

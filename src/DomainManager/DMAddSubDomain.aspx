@@ -21,7 +21,9 @@
 <tr><td>Sub Domain Owner</td><td><asp:TextBox id="tbSubDomainOwner" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbSubDomainOwner" runat="server" ControlToValidate="tbSubDomainOwner" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Sub Domain Type</td><td><asp:DropDownList id="cmbSubDomainType" runat="server">
-    <asp:ListItem Value="">TODO</asp:ListItem>
+    <asp:ListItem Value="DNS&amp;Destination">DNS and destination</asp:ListItem>
+    <asp:ListItem Value="DNSOnly">DNS only</asp:ListItem>
+    <asp:ListItem Value="DestinationOnly">Destination only</asp:ListItem>
   </asp:DropDownList></td></tr>
 <tr><td>IPArress</td><td><asp:TextBox id="tbIPArress" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbIPArress" runat="server" ControlToValidate="tbIPArress" ErrorMessage="Required" Display="Dynamic" /></td></tr>

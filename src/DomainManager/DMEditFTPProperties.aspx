@@ -16,7 +16,7 @@
     <asp:RequiredFieldValidator id="RFVtbOwnerName" runat="server" ControlToValidate="tbOwnerName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>FTPSite Name</td><td><asp:TextBox id="tbFTPSiteName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbFTPSiteName" runat="server" ControlToValidate="tbFTPSiteName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
-<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('TODO', [], {})">Load</a></td></tr>
+<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('../Controls/GetFTPProperties.aspx', ['HostName', 'tbHostName', 'HostPassword', 'tbHostPassword', 'OwnerName', 'tbOwnerName', 'FTPSiteName', 'tbFTPSiteName'], {})">Load</a></td></tr>
 <tr><td>Allow Anonymous</td><td><asp:RadioButtonList id="rAllowAnonymous" runat="server" RepeatDirection="Horizontal">
     <asp:ListItem Value="True">Yes</asp:ListItem>
     <asp:ListItem Value="False" Selected="True">No</asp:ListItem>

@@ -149,7 +149,7 @@ namespace ElroLix.DomainManager
 
 				// The site name is escaped because this fragment goes into the envelope without
 				// further escaping.
-				strOptionalParam = "<Parameters><Parameter Name=\"FTPName\">" + System.Security.SecurityElement.Escape(tbFTPSiteName.Text) + "</Parameter></Parameters>";
+				strOptionalParam = "<Parameters><Parameter Name=\"FTPSiteName\">" + System.Security.SecurityElement.Escape(tbFTPSiteName.Text) + "</Parameter></Parameters>";
 				
 				Response objResult = new Response();
 				
@@ -190,7 +190,7 @@ namespace ElroLix.DomainManager
                         else
                         {
                             tdGrid.Visible = false;
-                            if (objResult.Status)
+                            if (bStatus)
                             {
                                 // No Rocord Found, Add it in the error message
                                 lblError.Text = lblError.Text.Substring(0, lblError.Text.Length - 1) + " ,No record found. ";

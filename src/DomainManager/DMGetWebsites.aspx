@@ -15,10 +15,15 @@
 <tr><td>Owner Name</td><td><asp:TextBox id="tbOwnerName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbOwnerName" runat="server" ControlToValidate="tbOwnerName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Platform</td><td><asp:DropDownList id="cmbPlatform" runat="server">
-    <asp:ListItem Value="">TODO</asp:ListItem>
+    <asp:ListItem Value="">All</asp:ListItem>
+    <asp:ListItem Value="Windows">Windows</asp:ListItem>
+    <asp:ListItem Value="Linux">Linux</asp:ListItem>
   </asp:DropDownList></td></tr>
-<tr><td>cm Domain Type</td><td><asp:DropDownList id="cmDomainType" runat="server">
-    <asp:ListItem Value="">TODO</asp:ListItem>
+<tr><td>Domain Type</td><td><asp:DropDownList id="cmDomainType" runat="server">
+    <asp:ListItem Value="">All</asp:ListItem>
+    <asp:ListItem Value="DNS&amp;Destination">DNS and destination</asp:ListItem>
+    <asp:ListItem Value="DNSOnly">DNS only</asp:ListItem>
+    <asp:ListItem Value="DestinationOnly">Destination only</asp:ListItem>
   </asp:DropDownList></td></tr>
 <tr><td>Server Name</td><td><asp:TextBox id="tbServerName" runat="server" /></td></tr>
 <tr><td>Website Name</td><td><asp:TextBox id="tbWebsiteName" runat="server" /></td></tr>

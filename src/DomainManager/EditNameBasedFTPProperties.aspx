@@ -16,7 +16,7 @@
     <asp:RequiredFieldValidator id="RFVtbOwnerName" runat="server" ControlToValidate="tbOwnerName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>FTPName</td><td><asp:TextBox id="tbFTPName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbFTPName" runat="server" ControlToValidate="tbFTPName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
-<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('TODO', [], {})">Load</a></td></tr>
+<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('../Controls/GetNameBasedFTPProperties.aspx', ['HostName', 'tbHostName', 'HostPassword', 'tbHostPassword', 'OwnerName', 'tbOwnerName', 'FTPName', 'tbFTPName'], {})">Load</a></td></tr>
 <tr><td>Read Access</td><td><asp:CheckBox id="chkReadAccess" runat="server" /></td></tr>
 <tr><td>Write Access</td><td><asp:CheckBox id="chkWriteAccess" runat="server" /></td></tr>
 <tr><td></td><td><asp:Button id="btnEditFTPPrp" runat="server" Text="EditFTPPrp" OnClick="btnEditFTPPrp_Click" /> <asp:Button id="btnEditFTPPrpSOAP" runat="server" Text="EditFTPPrp (SOAP)" OnClick="btnEditFTPPrpSOAP_Click" /></td></tr>

@@ -16,11 +16,14 @@
     <asp:RequiredFieldValidator id="RFVtbOwnerName" runat="server" ControlToValidate="tbOwnerName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Website Name</td><td><asp:TextBox id="tbWebsiteName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbWebsiteName" runat="server" ControlToValidate="tbWebsiteName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
-<tr><td>Error Code</td><td><asp:TextBox id="tbErrorCode" runat="server" /></td></tr>
+<tr><td>Error Code</td><td><asp:TextBox id="tbErrorCode" runat="server" />
+    <asp:RequiredFieldValidator id="tbtbErrorCode" runat="server" ControlToValidate="tbErrorCode" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Sub Error Code</td><td><asp:TextBox id="tbSubErrorCode" runat="server" /></td></tr>
-<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('TODO', [], {})">Load</a></td></tr>
+<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('../Controls/GetCustomErrorPrp.aspx', ['HostName', 'tbHostName', 'HostPassword', 'tbHostPassword', 'OwnerName', 'tbOwnerName', 'WebsiteName', 'tbWebsiteName', 'HTTPError', 'tbErrorCode', 'ErrorSubCode', 'tbSubErrorCode'], {HTTPError: 'tbErrorCode', ErrorSubCode: 'tbSubErrorCode', Type: 'selMsgType'})">Load</a></td></tr>
 <tr><td>Msg Type</td><td><asp:DropDownList id="selMsgType" runat="server">
-    <asp:ListItem Value="">TODO</asp:ListItem>
+    <asp:ListItem Value="Default">Default</asp:ListItem>
+    <asp:ListItem Value="File">File</asp:ListItem>
+    <asp:ListItem Value="URL">URL</asp:ListItem>
   </asp:DropDownList></td></tr>
 <tr><td>URL</td><td><asp:TextBox id="tbURL" runat="server" /></td></tr>
 <tr><td>File</td><td><asp:TextBox id="tbFile" runat="server" /></td></tr>

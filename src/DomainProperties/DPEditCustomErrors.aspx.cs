@@ -144,7 +144,7 @@ namespace ElroLix.DomainProperties
 				}
                 // Each value is escaped on its own because the whole fragment is inserted into the
                 // envelope without further escaping.
-                strOptionalParam = "<Parameters><Parameter Name=\"TYPE\">" + System.Security.SecurityElement.Escape(selMsgType.SelectedValue) + "</Parameter><Parameter Name=\"Contents\">" + System.Security.SecurityElement.Escape(strFileName) + "</Parameter><Parameter Name=\"ErrorSubCode\">" + System.Security.SecurityElement.Escape(tbSubErrorCode.Text) + "</Parameter></Parameters>";
+                strOptionalParam = "<Parameters><Parameter Name=\"Type\">" + System.Security.SecurityElement.Escape(selMsgType.SelectedValue) + "</Parameter><Parameter Name=\"Contents\">" + System.Security.SecurityElement.Escape(strFileName) + "</Parameter><Parameter Name=\"ErrorSubCode\">" + System.Security.SecurityElement.Escape(tbSubErrorCode.Text) + "</Parameter></Parameters>";
 
 				//Response
 				Response objResult = new Response();

@@ -16,7 +16,7 @@
     <asp:RequiredFieldValidator id="RFVtbOwnerName" runat="server" ControlToValidate="tbOwnerName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Website Name</td><td><asp:TextBox id="tbWebsiteName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbWebsiteName" runat="server" ControlToValidate="tbWebsiteName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
-<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('TODO', [], {})">Load</a></td></tr>
+<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('../Controls/GetURLRedirection.aspx', ['HostName', 'tbHostName', 'HostPassword', 'tbHostPassword', 'OwnerName', 'tbOwnerName', 'WebsiteName', 'tbWebsiteName'], {EnableURLredirection: 'chkEnable', RedirectionURL: 'tbURL', EnableDefaultDoc: 'chkDefDoc', DefaultDocList: 'tbDefDoc'})">Load</a></td></tr>
 <tr><td>Enable</td><td><asp:CheckBox id="chkEnable" runat="server" /></td></tr>
 <tr><td>URL</td><td><asp:TextBox id="tbURL" runat="server" /></td></tr>
 <tr><td>Def Doc</td><td><asp:CheckBox id="chkDefDoc" runat="server" /></td></tr>

@@ -14,8 +14,9 @@
     <asp:RequiredFieldValidator id="RFVtbHostPassword" runat="server" ControlToValidate="tbHostPassword" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Owner Name</td><td><asp:TextBox id="tbOwnerName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbOwnerName" runat="server" ControlToValidate="tbOwnerName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
-<tr><td>Website Name</td><td><asp:TextBox id="tbWebsiteName" runat="server" /></td></tr>
-<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('TODO', [], {})">Load</a></td></tr>
+<tr><td>Website Name</td><td><asp:TextBox id="tbWebsiteName" runat="server" />
+    <asp:RequiredFieldValidator id="RFVtbtbWebsiteName" runat="server" ControlToValidate="tbWebsiteName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
+<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('../Controls/GetPermissions.aspx', ['HostName', 'tbHostName', 'HostPassword', 'tbHostPassword', 'OwnerName', 'tbOwnerName', 'WebsiteName', 'tbWebsiteName'], {DirectoryBrowsingAccess: 'chkBrowsing', ExecutePermissions: 'selPermissions', LoggingEnabled: 'chklogging'})">Load</a></td></tr>
 <tr><td>Allow Anonymous</td><td><asp:RadioButtonList id="rAllowAnonymous" runat="server" RepeatDirection="Horizontal">
     <asp:ListItem Value="True">Yes</asp:ListItem>
     <asp:ListItem Value="False" Selected="True">No</asp:ListItem>
@@ -24,9 +25,11 @@
 <tr><td>Write Access</td><td><asp:CheckBox id="chkWriteAccess" runat="server" /></td></tr>
 <tr><td>Browsing</td><td><asp:CheckBox id="chkBrowsing" runat="server" /></td></tr>
 <tr><td>Permissions</td><td><asp:DropDownList id="selPermissions" runat="server">
-    <asp:ListItem Value="">TODO</asp:ListItem>
+    <asp:ListItem Value="None">None</asp:ListItem>
+    <asp:ListItem Value="Scripts">Scripts only</asp:ListItem>
+    <asp:ListItem Value="Execute">Scripts and executables</asp:ListItem>
   </asp:DropDownList></td></tr>
-<tr><td>chklogging</td><td><asp:CheckBox id="chklogging" runat="server" /></td></tr>
+<tr><td>Logging</td><td><asp:CheckBox id="chklogging" runat="server" /></td></tr>
 <tr><td></td><td><asp:Button id="btnEditPermissions" runat="server" Text="EditPermissions" OnClick="btnEditPermissions_Click" /> <asp:Button id="btnEditPermissionsSOAP" runat="server" Text="EditPermissions (SOAP)" OnClick="btnEditPermissionsSOAP_Click" /></td></tr>
 </table>
 <p><asp:Label id="lblInfo" runat="server" Text="Fields marked Required must be filled in. The first button calls the proxy class, the SOAP button posts a SOAP envelope." /></p>

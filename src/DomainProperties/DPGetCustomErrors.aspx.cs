@@ -178,7 +178,7 @@ namespace ElroLix.DomainProperties
                         else
                         {
                             tdGrid.Visible = false;
-                            if (objResponse.Status)
+                            if (Status)
                             {
                                 lblError.Text = lblError.Text.Substring(0, lblError.Text.Length - 1) + " ,No record found. ";
                             }

@@ -21,7 +21,7 @@
 <p><asp:Label id="lblInfo" runat="server" Text="Fields marked Required must be filled in. The first button calls the proxy class, the SOAP button posts a SOAP envelope." /></p>
 <table width="100%"><tr><td id="tdGrid" runat="server">
 <a id="aSwitch" runat="server" href="#" onclick="return switchView('../SavedXML.aspx')">Show XML</a>
-<div id="divGrid"><asp:DataGrid id="dgServers" runat="server" /></div>
+<div id="divGrid"><asp:DataGrid id="dgServers" runat="server" OnSelectedIndexChanged="dgServers_SelectedIndexChanged" /></div>
 <iframe id="Iframe1" runat="server" style="display:none" width="100%" height="400"></iframe>
 </td></tr></table>
 </form>

@@ -21,8 +21,7 @@
 </table>
 <p><asp:Label id="lblInfo" runat="server" Text="Fields marked Required must be filled in. The first button calls the proxy class, the SOAP button posts a SOAP envelope." /></p>
 <table width="100%"><tr><td id="tdGrid" runat="server">
-<div id="divGrid"><asp:DataGrid id="dgServers" runat="server" /></div>
-<iframe id="Iframe1" runat="server" style="display:none" width="100%" height="400"></iframe>
+<iframe id="Iframe1" runat="server" src="../SavedXML.aspx" width="100%" height="400"></iframe>
 </td></tr></table>
 </form>
 <uc:Footer id="Footer" runat="server" />

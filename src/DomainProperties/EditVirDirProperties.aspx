@@ -18,7 +18,6 @@
     <asp:RequiredFieldValidator id="RFVtbWebsiteName" runat="server" ControlToValidate="tbWebsiteName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Vir Dir Path</td><td><asp:TextBox id="tbVirDirPath" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbVirDirPath" runat="server" ControlToValidate="tbVirDirPath" ErrorMessage="Required" Display="Dynamic" /></td></tr>
-<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('TODO', [], {})">Load</a></td></tr>
 <tr><td>Allow Anonymous</td><td><asp:RadioButtonList id="rAllowAnonymous" runat="server" RepeatDirection="Horizontal">
     <asp:ListItem Value="True">Yes</asp:ListItem>
     <asp:ListItem Value="False" Selected="True">No</asp:ListItem>
@@ -27,7 +26,9 @@
 <tr><td>Write Access</td><td><asp:CheckBox id="chkWriteAccess" runat="server" /></td></tr>
 <tr><td>Browsing</td><td><asp:CheckBox id="chkBrowsing" runat="server" /></td></tr>
 <tr><td>Permissions</td><td><asp:DropDownList id="selPermissions" runat="server">
-    <asp:ListItem Value="">TODO</asp:ListItem>
+    <asp:ListItem Value="None">None</asp:ListItem>
+    <asp:ListItem Value="Scripts">Scripts only</asp:ListItem>
+    <asp:ListItem Value="Execute">Scripts and executables</asp:ListItem>
   </asp:DropDownList></td></tr>
 <tr><td></td><td><asp:Button id="btnEditVirDirPrp" runat="server" Text="EditVirDirPrp" OnClick="btnEditVirDirPrp_Click" /> <asp:Button id="btnEditVirDirPrpSOAP" runat="server" Text="EditVirDirPrp (SOAP)" OnClick="btnEditVirDirPrpSOAP_Click" /></td></tr>
 </table>

@@ -18,7 +18,7 @@
     <asp:RequiredFieldValidator id="RFVtbMailListName" runat="server" ControlToValidate="tbMailListName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Mail Domain Name</td><td><asp:TextBox id="tbMailDomainName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbMailDomainName" runat="server" ControlToValidate="tbMailDomainName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
-<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('TODO', [], {})">Load</a></td></tr>
+<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('../Controls/GetExchangeMailListAdvancedetails.aspx', ['HostName', 'tbHostName', 'HostPassword', 'tbHostPassword', 'OwnerName', 'tbOwnerName', 'MailListName', 'tbMailListName', 'MailDomainName', 'tbMailDomainName'], {HideFromAddressBook: 'chkHideFromList', SendOutofOfficeMessagetoOriginator: 'chkSendOut', IncomingMessageSizeLimit: 'tbIncoimgSize', DeliveryReport: 'rdDeliveryReport'})">Load</a></td></tr>
 <tr><td>List Display Name</td><td><asp:TextBox id="tbListDisplayName" runat="server" /></td></tr>
 <tr><td>Hide From List</td><td><asp:CheckBox id="chkHideFromList" runat="server" /></td></tr>
 <tr><td>Send Out</td><td><asp:CheckBox id="chkSendOut" runat="server" /></td></tr>

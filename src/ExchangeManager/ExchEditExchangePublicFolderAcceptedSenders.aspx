@@ -18,7 +18,7 @@
     <asp:RequiredFieldValidator id="RFVtbPublicFolderName" runat="server" ControlToValidate="tbPublicFolderName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Mail Domain Name</td><td><asp:TextBox id="tbMailDomainName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbMailDomainName" runat="server" ControlToValidate="tbMailDomainName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
-<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('TODO', [], {})">Load</a></td></tr>
+<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('../Controls/GetExchangePublicFolderAcceptedSenders.aspx', ['HostName', 'tbHostName', 'HostPassword', 'tbHostPassword', 'OwnerName', 'tbOwnerName', 'PublicFolderName', 'tbPublicFolderName', 'MailDomainName', 'tbMailDomainName'], {AcceptedSendersList: 'tbAcceptedSenders'})">Load</a></td></tr>
 <tr><td>Accepted Senders</td><td><asp:TextBox id="tbAcceptedSenders" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbAcceptedSenders" runat="server" ControlToValidate="tbAcceptedSenders" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td></td><td><asp:Button id="btnEditExchangePublicFolderAcceptedSenders" runat="server" Text="EditExchangePublicFolderAcceptedSenders" OnClick="btnEditExchangePublicFolderAcceptedSenders_Click" /> <asp:Button id="btnEditExchangePublicFolderAcceptedSendersSOAP" runat="server" Text="EditExchangePublicFolderAcceptedSenders (SOAP)" OnClick="btnEditExchangePublicFolderAcceptedSendersSOAP_Click" /></td></tr>

@@ -18,7 +18,7 @@
     <asp:RequiredFieldValidator id="RFVtbPublicFolderName" runat="server" ControlToValidate="tbPublicFolderName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Mail Domain Name</td><td><asp:TextBox id="tbMailDomainName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbMailDomainName" runat="server" ControlToValidate="tbMailDomainName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
-<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('TODO', [], {})">Load</a></td></tr>
+<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('../Controls/GetExchangePublicFolderRejectedSenders.aspx', ['HostName', 'tbHostName', 'HostPassword', 'tbHostPassword', 'OwnerName', 'tbOwnerName', 'PublicFolderName', 'tbPublicFolderName', 'MailDomainName', 'tbMailDomainName'], {RejectedSendersList: 'tbRejectedSenders'})">Load</a></td></tr>
 <tr><td>Rejected Senders</td><td><asp:TextBox id="tbRejectedSenders" runat="server" /></td></tr>
 <tr><td></td><td><asp:Button id="btnEditExchangePublicFolderRejectedSenders" runat="server" Text="EditExchangePublicFolderRejectedSenders" OnClick="btnEditExchangePublicFolderRejectedSenders_Click" /> <asp:Button id="btnEditExchangePublicFolderRejectedSendersSOAP" runat="server" Text="EditExchangePublicFolderRejectedSenders (SOAP)" OnClick="btnEditExchangePublicFolderRejectedSendersSOAP_Click" /></td></tr>
 </table>

@@ -211,7 +211,7 @@ namespace ElroLix.ExchangeManager
 						{
 							tdGrid.Visible = false;
 
-							if(oResponse.Status)
+							if(bResult)
 							{	
 								lblError.Text=(lblError.Text).Substring(0,lblError.Text.Length-1) + " ,No record found. ";					
 							}							

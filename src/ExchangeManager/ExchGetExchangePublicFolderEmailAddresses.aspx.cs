@@ -175,7 +175,7 @@ namespace ElroLix.ExchangeManager
 					else
 					{
 						tdGrid.Visible=false;				
-						if(oResponse.Status)
+						if(bstatus)
 						{
 							lblError.Text=lblError.Text.Substring(0,lblError.Text.Length-1)+" ,No record found. " ;										
 						}

@@ -18,7 +18,7 @@
     <asp:RequiredFieldValidator id="RFVtbMailListName" runat="server" ControlToValidate="tbMailListName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Mail Domain Name</td><td><asp:TextBox id="tbMailDomainName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbMailDomainName" runat="server" ControlToValidate="tbMailDomainName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
-<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('TODO', [], {})">Load</a></td></tr>
+<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('../Controls/GetExchangeMailListMembers.aspx', ['HostName', 'tbHostName', 'HostPassword', 'tbHostPassword', 'OwnerName', 'tbOwnerName', 'MailListName', 'tbMailListName', 'MailDomainName', 'tbMailDomainName'], {MembersList: 'tbMemberList'})">Load</a></td></tr>
 <tr><td>Member List</td><td><asp:TextBox id="tbMemberList" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbMemberList" runat="server" ControlToValidate="tbMemberList" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td></td><td><asp:Button id="btnEditExchangeMailList" runat="server" Text="EditExchangeMailList" OnClick="btnEditExchangeMailList_Click" /> <asp:Button id="btnEditExchangeMailListSOAP" runat="server" Text="EditExchangeMailList (SOAP)" OnClick="btnEditExchangeMailListSOAP_Click" /></td></tr>

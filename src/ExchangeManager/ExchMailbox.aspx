@@ -16,7 +16,7 @@
     <asp:RequiredFieldValidator id="RFVtbOwnerName" runat="server" ControlToValidate="tbOwnerName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Mail Domain Name</td><td><asp:TextBox id="tbMailDomainName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbMailDomainName" runat="server" ControlToValidate="tbMailDomainName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
-<tr><td></td><td><asp:Button id="btnGetExchangeMailboxes" runat="server" Text="GetExchangeMailboxes" OnClick="btnGetExchangeMailboxes_Click" /> <asp:Button id="GetExchangeMailboxesSOAP" runat="server" Text="ExchangeMailboxes (SOAP)" OnClick="GetExchangeMailboxesSOAP_Click" /></td></tr>
+<tr><td></td><td><asp:Button id="btnGetExchangeMailboxes" runat="server" Text="GetExchangeMailboxes" OnClick="GetExchangeMailboxes_Click" /> <asp:Button id="GetExchangeMailboxesSOAP" runat="server" Text="GetExchangeMailboxes (SOAP)" OnClick="GetExchangeMailboxesSOAP_Click" /></td></tr>
 </table>
 <p><asp:Label id="lblInfo" runat="server" Text="Fields marked Required must be filled in. The first button calls the proxy class, the SOAP button posts a SOAP envelope." /></p>
 <table width="100%"><tr><td id="tdGrid" runat="server">

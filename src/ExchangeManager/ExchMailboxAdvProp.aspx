@@ -18,7 +18,7 @@
     <asp:RequiredFieldValidator id="RFVtbMailboxName" runat="server" ControlToValidate="tbMailboxName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Mail Domain Name</td><td><asp:TextBox id="tbMailDomainName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbMailDomainName" runat="server" ControlToValidate="tbMailDomainName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
-<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('TODO', [], {})">Load</a></td></tr>
+<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('../Controls/GetExchangeMailboxAdvanceProperty.aspx', ['HostName', 'tbHostName', 'HostPassword', 'tbHostPassword', 'OwnerName', 'tbOwnerName', 'MailboxName', 'tbMailboxName', 'MailDomainName', 'tbMailDomainName'], {HideFromAddressBook: 'chkHideFromList', EnableIMAP: 'chkIMAP', EnablePOP: 'chkPOP', EnableOWA: 'chkOWA', EnableMAPI: 'chkMAPI', OutgoingMessageSizeLimit: 'tbOutgoingSize', IncomingMessageSizeLimit: 'tbIncoimgSize'})">Load</a></td></tr>
 <tr><td>Hide From List</td><td><asp:CheckBox id="chkHideFromList" runat="server" /></td></tr>
 <tr><td>Disable Mailbox</td><td><asp:CheckBox id="chkDisableMailbox" runat="server" /></td></tr>
 <tr><td>IMAP</td><td><asp:CheckBox id="chkIMAP" runat="server" /></td></tr>

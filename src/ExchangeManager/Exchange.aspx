@@ -18,10 +18,9 @@
     <asp:RequiredFieldValidator id="RFVtbMailboxName" runat="server" ControlToValidate="tbMailboxName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Mail Domain Name</td><td><asp:TextBox id="tbMailDomainName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbMailDomainName" runat="server" ControlToValidate="tbMailDomainName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
-<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('TODO', [], {})">Load</a></td></tr>
-<tr><td>Change Password</td><td><asp:CheckBox id="chkChangePassword" runat="server" /></td></tr>
-<!-- TODO HtmlTableRow trPassword -->
-<tr><td>Mail Password</td><td><asp:TextBox id="tbMailPassword" runat="server" /></td></tr>
+<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('../Controls/GetExchangeMailboxGeneralProperties.aspx', ['HostName', 'tbHostName', 'HostPassword', 'tbHostPassword', 'OwnerName', 'tbOwnerName', 'MailboxName', 'tbMailboxName', 'MailDomainName', 'tbMailDomainName'], {OfficeLocation: 'tbLocation', StreetAddress: 'tbAddress'})">Load</a></td></tr>
+<tr><td>Change Password</td><td><asp:CheckBox id="chkChangePassword" runat="server" onclick="showPassword()" /></td></tr>
+<tr id="trPassword" runat="server"><td>Mail Password</td><td><asp:TextBox id="tbMailPassword" runat="server" /></td></tr>
 <tr><td>First Name</td><td><asp:TextBox id="tbFirstName" runat="server" /></td></tr>
 <tr><td>Initials</td><td><asp:TextBox id="tbInitials" runat="server" /></td></tr>
 <tr><td>Last Name</td><td><asp:TextBox id="tbLastName" runat="server" /></td></tr>
@@ -43,6 +42,11 @@
 <tr><td>Notes</td><td><asp:TextBox id="tbNotes" runat="server" /></td></tr>
 <tr><td></td><td><asp:Button id="btnEditExchangeMailboxGenralPrp" runat="server" Text="EditExchangeMailboxGenralPrp" OnClick="btnEditExchangeMailboxGenralPrp_Click" /> <asp:Button id="btnEditExchangeMailboxGenralPrpSOAP" runat="server" Text="EditExchangeMailboxGenralPrp (SOAP)" OnClick="btnEditExchangeMailboxGenralPrpSOAP_Click" /></td></tr>
 </table>
+<script>
+// The password row shows only while "change password" is ticked.
+function showPassword() { document.getElementById('trPassword').style.display = document.getElementById('chkChangePassword').checked ? '' : 'none'; }
+showPassword();
+</script>
 <p><asp:Label id="lblInfo" runat="server" Text="Fields marked Required must be filled in. The first button calls the proxy class, the SOAP button posts a SOAP envelope." /></p>
 </form>
 <uc:Footer id="Footer" runat="server" />

@@ -110,7 +110,7 @@ namespace ElroLix.ExchangeManager
 				// left out altogether, not sent empty.
 				if (chkChangePassword.Checked) 
 				{
-					nodeParameters.AppendChild(doc.ImportNode(objCommon.AddParameter("MailboxPassword ",tbMailPassword.Text),true));
+					nodeParameters.AppendChild(doc.ImportNode(objCommon.AddParameter("MailboxPassword",tbMailPassword.Text),true));
 				}
 				//This is the only line that differs from the HC7API function. Because this function accepts a node and not a string.
 

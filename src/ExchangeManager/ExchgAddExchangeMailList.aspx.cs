@@ -142,7 +142,7 @@ namespace ElroLix.ExchangeManager
 				// the fixed element and attribute names are written as is.
 				strOptionalParam = "<Parameters>";
 				strOptionalParam = strOptionalParam + "<Parameter Name=\"ListAdministrator\">" + System.Security.SecurityElement.Escape(tbListAdmin.Text) +"</Parameter>";
-				strOptionalParam = strOptionalParam + "<Parameter Name=\"ListEmailAddresss\">" + System.Security.SecurityElement.Escape(tbEmailAddress.Text) + "</Parameter>";
+				strOptionalParam = strOptionalParam + "<Parameter Name=\"ListEmailAddress\">" + System.Security.SecurityElement.Escape(tbEmailAddress.Text) + "</Parameter>";
 				strOptionalParam = strOptionalParam + "</Parameters>";
 
 				Response response = new Response();

@@ -16,8 +16,8 @@
     <asp:RequiredFieldValidator id="RFVtbOwnerName" runat="server" ControlToValidate="tbOwnerName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Website Name</td><td><asp:TextBox id="tbWebsiteName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbWebsiteName" runat="server" ControlToValidate="tbWebsiteName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
-<tr><td>SMTP</td><td><asp:TextBox id="tbSMTP" runat="server" /></td></tr>
-<tr><td></td><td><asp:Button id="btnIntallFrontPage" runat="server" Text="IntallFrontPage" OnClick="btnIntallFrontPage_Click" /> <asp:Button id="btnIntallFrontPageSOAP" runat="server" Text="IntallFrontPage (SOAP)" OnClick="btnIntallFrontPageSOAP_Click" /></td></tr>
+<tr><td>SMTP Server</td><td><asp:TextBox id="tbSMTP" runat="server" /></td></tr>
+<tr><td></td><td><asp:Button id="btnIntallFrontPage" runat="server" Text="InstallFrontPage" OnClick="btnIntallFrontPage_Click" /> <asp:Button id="btnIntallFrontPageSOAP" runat="server" Text="InstallFrontPage (SOAP)" OnClick="btnIntallFrontPageSOAP_Click" /></td></tr>
 </table>
 <p><asp:Label id="lblInfo" runat="server" Text="Fields marked Required must be filled in. The first button calls the proxy class, the SOAP button posts a SOAP envelope." /></p>
 </form>

@@ -17,7 +17,8 @@
 <tr><td>Website Name</td><td><asp:TextBox id="tbWebsiteName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbWebsiteName" runat="server" ControlToValidate="tbWebsiteName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Scan Type</td><td><asp:DropDownList id="selScanType" runat="server">
-    <asp:ListItem Value="">TODO</asp:ListItem>
+    <asp:ListItem Value="Full">Full</asp:ListItem>
+    <asp:ListItem Value="Incremental">Incremental</asp:ListItem>
   </asp:DropDownList></td></tr>
 <tr><td></td><td><asp:Button id="btnScanCatalog" runat="server" Text="ScanCatalog" OnClick="btnScanCatalog_Click" /> <asp:Button id="btnScanCatalogSOAP" runat="server" Text="ScanCatalog (SOAP)" OnClick="btnScanCatalogSOAP_Click" /></td></tr>
 </table>

@@ -19,11 +19,12 @@
 <tr><td>Mail Password</td><td><asp:TextBox id="tbMailPassword" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbMailPassword" runat="server" ControlToValidate="tbMailPassword" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Account Type</td><td><asp:DropDownList id="selAccountType" runat="server">
-    <asp:ListItem Value="">TODO</asp:ListItem>
+    <asp:ListItem Value="POP3">POP3</asp:ListItem>
+    <asp:ListItem Value="IMAP">IMAP</asp:ListItem>
   </asp:DropDownList></td></tr>
 <tr><td>Mail Domain Name</td><td><asp:TextBox id="tbMailDomainName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbMailDomainName" runat="server" ControlToValidate="tbMailDomainName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
-<tr><td>FAddress</td><td><asp:TextBox id="tbFAddress" runat="server" /></td></tr>
+<tr><td>Forward Address</td><td><asp:TextBox id="tbFAddress" runat="server" /></td></tr>
 <tr><td></td><td><asp:Button id="btnAddMailbox" runat="server" Text="AddMailbox" OnClick="btnAddMailbox_Click" /> <asp:Button id="btnAddMailboxSOAP" runat="server" Text="AddMailbox (SOAP)" OnClick="btnAddMailboxSOAP_Click" /></td></tr>
 </table>
 <p><asp:Label id="lblInfo" runat="server" Text="Fields marked Required must be filled in. The first button calls the proxy class, the SOAP button posts a SOAP envelope." /></p>

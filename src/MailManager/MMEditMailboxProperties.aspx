@@ -18,12 +18,11 @@
     <asp:RequiredFieldValidator id="RFVtbMailboxName" runat="server" ControlToValidate="tbMailboxName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Mail Domain Name</td><td><asp:TextBox id="tbMailDomainName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbMailDomainName" runat="server" ControlToValidate="tbMailDomainName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
-<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('TODO', [], {})">Load</a></td></tr>
-<tr><td>FAddress</td><td><asp:TextBox id="tbFAddress" runat="server" /></td></tr>
-<tr><td>Acc Type</td><td><asp:TextBox id="tbAccType" runat="server" /></td></tr>
+<tr><td></td><td><a id="aLoad" runat="server" href="#" onclick="return loadXml('../Controls/GetMailboxProperties.aspx', ['HostName', 'tbHostName', 'HostPassword', 'tbHostPassword', 'OwnerName', 'tbOwnerName', 'MailboxName', 'tbMailboxName', 'MailDomainName', 'tbMailDomainName'], {ForwardAddress: 'tbFAddress', AccountType: 'tbAccType'})">Load</a></td></tr>
+<tr><td>Forward Address</td><td><asp:TextBox id="tbFAddress" runat="server" /></td></tr>
+<tr><td>Account Type</td><td><asp:TextBox id="tbAccType" runat="server" /></td></tr>
 <tr><td>Change Password</td><td><asp:CheckBox id="chkChangePassword" runat="server" /></td></tr>
-<!-- TODO HtmlTableRow trPassword -->
-<tr><td>Mail Password</td><td><asp:TextBox id="tbMailPassword" runat="server" /></td></tr>
+<tr id="trPassword" runat="server"><td>Mail Password</td><td><asp:TextBox id="tbMailPassword" runat="server" /></td></tr>
 <tr><td></td><td><asp:Button id="btnEditMailboxPrp" runat="server" Text="EditMailboxPrp" OnClick="btnEditMailboxPrp_Click" /> <asp:Button id="btnEditMailboxPrpSOAP" runat="server" Text="EditMailboxPrp (SOAP)" OnClick="btnEditMailboxPrpSOAP_Click" /></td></tr>
 </table>
 <p><asp:Label id="lblInfo" runat="server" Text="Fields marked Required must be filled in. The first button calls the proxy class, the SOAP button posts a SOAP envelope." /></p>

@@ -94,10 +94,10 @@ namespace ElroLix.MailManager
 				// Each node from AddParameter is imported into this document before appending,
 				// since AppendChild rejects a node owned by another document.
 				XmlNode xnodeParams		=	xdoc.CreateNode(XmlNodeType.Element,"Parameters","");
-				xnodeParams.AppendChild(xdoc.ImportNode(common.AddParameter("ForwardAddress ",tbFAddress.Text),true));
+				xnodeParams.AppendChild(xdoc.ImportNode(common.AddParameter("ForwardAddress",tbFAddress.Text),true));
 
 				if(chkChangePassword.Checked)
-					xnodeParams.AppendChild(xdoc.ImportNode(common.AddParameter("MailboxPassword ",this.tbMailPassword.Text),true));
+					xnodeParams.AppendChild(xdoc.ImportNode(common.AddParameter("MailboxPassword",this.tbMailPassword.Text),true));
 
 				Response response	=	new Response();
 				response			=	SetMailboxPrp(strHostUserName, strHostPassword, strOwnerName, strMailboxName, strMailDomainName, xnodeParams);

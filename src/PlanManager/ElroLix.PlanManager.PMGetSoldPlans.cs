@@ -176,7 +176,7 @@ namespace ElroLix.PlanManager
             string strHostUserName = "<HOST_USER_NAME>";
             string strHostPassword = "<HOST_PASSWORD>";
 
-            string strLocation = "http://api.example/HC7API/";
+            string strLocation = System.Configuration.ConfigurationSettings.AppSettings["APIURL"].ToString();
             string strOwnerName = "sampleowner";
             strLocation += "PlanManager.asmx?op=GetSoldPlans";
             CHCCommon oCommon = null;

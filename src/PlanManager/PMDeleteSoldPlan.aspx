@@ -16,7 +16,7 @@
     <asp:RequiredFieldValidator id="RFVtbOwnerName" runat="server" ControlToValidate="tbOwnerName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Sold Plan ID</td><td><asp:TextBox id="tbSoldPlanID" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbSoldPlanID" runat="server" ControlToValidate="tbSoldPlanID" ErrorMessage="Required" Display="Dynamic" />
-    <asp:RangeValidator id="RVtbSoldPlanID" runat="server" ControlToValidate="tbSoldPlanID" Type="Integer" MinimumValue="0" MaximumValue="2147483647" ErrorMessage="A whole number" Display="Dynamic" /></td></tr>
+    <asp:RangeValidator id="RVtbSoldPlanID" runat="server" ControlToValidate="tbSoldPlanID" Type="Integer" MinimumValue="1" ErrorMessage="A whole number" Display="Dynamic" /></td></tr>
 <tr><td></td><td><asp:Button id="btnDeleteSoldPlan" runat="server" Text="DeleteSoldPlan" OnClick="btnDeleteSoldPlan_Click" /> <asp:Button id="btnDeleteSoldPlanSOAP" runat="server" Text="DeleteSoldPlan (SOAP)" OnClick="btnDeleteSoldPlanSOAP_Click" /></td></tr>
 </table>
 <p><asp:Label id="lblInfo" runat="server" Text="Fields marked Required must be filled in. The first button calls the proxy class, the SOAP button posts a SOAP envelope." /></p>

@@ -15,7 +15,9 @@
 <tr><td>Owner Name</td><td><asp:TextBox id="tbOwnerName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbOwnerName" runat="server" ControlToValidate="tbOwnerName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Platform</td><td><asp:DropDownList id="cmbPlatform" runat="server">
-    <asp:ListItem Value="">TODO</asp:ListItem>
+    <asp:ListItem Value="">All</asp:ListItem>
+    <asp:ListItem Value="Windows">Windows</asp:ListItem>
+    <asp:ListItem Value="Linux">Linux</asp:ListItem>
   </asp:DropDownList></td></tr>
 <tr><td></td><td><asp:Button id="btnGetPlans" runat="server" Text="GetPlans" OnClick="btnGetPlans_Click" /> <asp:Button id="btnGetPlansSOAP" runat="server" Text="GetPlans (SOAP)" OnClick="btnGetPlansSOAP_Click" /></td></tr>
 </table>

@@ -179,7 +179,7 @@ namespace ElroLix.PlanManager
                         else
                         {
                             tdGrid.Visible = false;
-                            if (objResponse.Status == true)
+                            if (iStatus == true)
                                 lblError.Text = lblError.Text.Substring(0, lblError.Text.Length - 1) + " ,No record found. ";
                         }
                     }

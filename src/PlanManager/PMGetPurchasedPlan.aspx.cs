@@ -240,7 +240,7 @@ namespace ElroLix.PlanManager
 						else
 						{
 							tdGrid.Visible		=	false;
-							if (objResponse.Status==true)
+							if (Status==true)
 							{
 								// Same trimming as the library path: "Done." becomes "Done ,No
 								// record found. ". An empty description throws here as well.

@@ -16,13 +16,12 @@
     <asp:RequiredFieldValidator id="RFVtbOwnerName" runat="server" ControlToValidate="tbOwnerName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Sold Plan ID</td><td><asp:TextBox id="tbSoldPlanID" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbSoldPlanID" runat="server" ControlToValidate="tbSoldPlanID" ErrorMessage="Required" Display="Dynamic" />
-    <asp:RangeValidator id="RVtbSoldPlanID" runat="server" ControlToValidate="tbSoldPlanID" Type="Integer" MinimumValue="0" MaximumValue="2147483647" ErrorMessage="A whole number" Display="Dynamic" /></td></tr>
+    <asp:RangeValidator id="RVtbSoldPlanID" runat="server" ControlToValidate="tbSoldPlanID" Type="Integer" MinimumValue="1" ErrorMessage="A whole number" Display="Dynamic" /></td></tr>
 <tr><td></td><td><asp:Button id="btnGetSoldPlanDetail" runat="server" Text="GetSoldPlanDetail" OnClick="btnGetSoldPlanDetail_Click" /> <asp:Button id="btnGetSoldPlanDetailSOAP" runat="server" Text="GetSoldPlanDetail (SOAP)" OnClick="btnGetSoldPlanDetailSOAP_Click" /></td></tr>
 </table>
 <p><asp:Label id="lblInfo" runat="server" Text="Fields marked Required must be filled in. The first button calls the proxy class, the SOAP button posts a SOAP envelope." /></p>
 <table width="100%"><tr><td id="tdGrid" runat="server">
-<div id="divGrid"><asp:DataGrid id="dgServers" runat="server" /></div>
-<iframe id="Iframe1" runat="server" style="display:none" width="100%" height="400"></iframe>
+<iframe id="Iframe1" runat="server" src="../SavedXML.aspx" width="100%" height="400"></iframe>
 </td></tr></table>
 </form>
 <uc:Footer id="Footer" runat="server" />

@@ -14,7 +14,7 @@
     <asp:RequiredFieldValidator id="RFVtbHostPassword" runat="server" ControlToValidate="tbHostPassword" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Owner Name</td><td><asp:TextBox id="tbOwnerName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbOwnerName" runat="server" ControlToValidate="tbOwnerName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
-<tr><td>User Name</td><td><asp:TextBox id="tbUserName" runat="server" /></td></tr>
+<tr><td>Customer (User Name)</td><td><asp:TextBox id="tbUserName" runat="server" /></td></tr>
 <tr><td></td><td><asp:Button id="btnGetSoldPlans" runat="server" Text="GetSoldPlans" OnClick="btnGetSoldPlans_Click" /> <asp:Button id="btnGetSoldPlansSOAP" runat="server" Text="GetSoldPlans (SOAP)" OnClick="btnGetSoldPlansSOAP_Click" /></td></tr>
 </table>
 <p><asp:Label id="lblInfo" runat="server" Text="Fields marked Required must be filled in. The first button calls the proxy class, the SOAP button posts a SOAP envelope." /></p>

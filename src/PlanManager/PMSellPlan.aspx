@@ -14,15 +14,15 @@
     <asp:RequiredFieldValidator id="RFVtbHostPassword" runat="server" ControlToValidate="tbHostPassword" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Plan Name</td><td><asp:TextBox id="tbPlanName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbPlanName" runat="server" ControlToValidate="tbPlanName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
-<tr><td>User Name</td><td><asp:TextBox id="tbUserName" runat="server" />
+<tr><td>Customer (User Name)</td><td><asp:TextBox id="tbUserName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbUserName" runat="server" ControlToValidate="tbUserName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Quantity</td><td><asp:TextBox id="tbQuantity" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbQuantity" runat="server" ControlToValidate="tbQuantity" ErrorMessage="Required" Display="Dynamic" />
-    <asp:RangeValidator id="RVtbQuantity" runat="server" ControlToValidate="tbQuantity" Type="Integer" MinimumValue="0" MaximumValue="2147483647" ErrorMessage="A whole number" Display="Dynamic" /></td></tr>
+    <asp:RangeValidator id="RVtbQuantity" runat="server" ControlToValidate="tbQuantity" Type="Integer" MinimumValue="1" MaximumValue="2147483647" ErrorMessage="A whole number" Display="Dynamic" /></td></tr>
 <tr><td>SDiscount</td><td><asp:TextBox id="tbSDiscount" runat="server" />
-    <asp:RangeValidator id="RVtbSDiscount" runat="server" ControlToValidate="tbSDiscount" Type="Integer" MinimumValue="0" MaximumValue="2147483647" ErrorMessage="A whole number" Display="Dynamic" /></td></tr>
+    <asp:RangeValidator id="RVtbSDiscount" runat="server" ControlToValidate="tbSDiscount" Type="Double" MinimumValue="0" MaximumValue="2147483647" ErrorMessage="A number" Display="Dynamic" /></td></tr>
 <tr><td>Rec Discount</td><td><asp:TextBox id="tbRecDiscount" runat="server" />
-    <asp:RangeValidator id="RVtbRecDiscount" runat="server" ControlToValidate="tbRecDiscount" Type="Integer" MinimumValue="0" MaximumValue="2147483647" ErrorMessage="A whole number" Display="Dynamic" /></td></tr>
+    <asp:RangeValidator id="RVtbRecDiscount" runat="server" ControlToValidate="tbRecDiscount" Type="Double" MinimumValue="0" MaximumValue="2147483647" ErrorMessage="A number" Display="Dynamic" /></td></tr>
 <tr><td>Rec Duration</td><td><asp:TextBox id="tbRecDuration" runat="server" />
     <asp:RangeValidator id="RVtbRecDuration" runat="server" ControlToValidate="tbRecDuration" Type="Integer" MinimumValue="0" MaximumValue="2147483647" ErrorMessage="A whole number" Display="Dynamic" /></td></tr>
 <tr><td>Owner Name</td><td><asp:TextBox id="tbOwnerName" runat="server" />

@@ -17,7 +17,7 @@
 <tr><td>Website Name</td><td><asp:TextBox id="tbWebsiteName" runat="server" />
     <asp:RequiredFieldValidator id="RFVtbWebsiteName" runat="server" ControlToValidate="tbWebsiteName" ErrorMessage="Required" Display="Dynamic" /></td></tr>
 <tr><td>Version</td><td><asp:TextBox id="tbVersion" runat="server" /></td></tr>
-<tr><td></td><td><asp:Button id="btnDisableColdFusion" runat="server" Text="DisableColdFusion" OnClick="btnDisableColdFusion_Click" /> <asp:Button id="DisableColdFusionSOAP" runat="server" Text="ableColdFusion (SOAP)" OnClick="DisableColdFusionSOAP_Click" /></td></tr>
+<tr><td></td><td><asp:Button id="btnDisableColdFusion" runat="server" Text="DisableColdFusion" OnClick="btnDisableColdFusion_Click" /> <asp:Button id="DisableColdFusionSOAP" runat="server" Text="DisableColdFusion (SOAP)" OnClick="DisableColdFusionSOAP_Click" /></td></tr>
 </table>
 <p><asp:Label id="lblInfo" runat="server" Text="Fields marked Required must be filled in. The first button calls the proxy class, the SOAP button posts a SOAP envelope." /></p>
 </form>

@@ -25,7 +25,8 @@ namespace HC7API
         //          seed=Collection:Field=Value[:Field=Value];...  items that come with an added one ({Name} is a request field);
         //          filter=Field,...  list filters from OptionalParam (empty means all);
         //          number  the first key is a number given out by the add;
-        //          anyowner  the item is looked up whatever its owner.
+        //          anyowner  the item is looked up whatever its owner;
+        //          empty=Field,...  fields that a refused login still answers, empty, for pages that read them.
         // The lines of each group of services stand in its own file beside this one (Spec.*.cs), with
         // its hook: a method that answers what the lines above can't say, or returns null.
         static readonly string[] UserSpec = new string[] {
@@ -51,7 +52,7 @@ namespace HC7API
             public string Verb, Coll, Value;
             public List<string[]> Keys = new List<string[]>();
             public List<string[]> Parents = new List<string[]>();
-            public List<string> Filters = new List<string>(), Seeds = new List<string>();
+            public List<string> Filters = new List<string>(), Seeds = new List<string>(), Empty = new List<string>();
             public bool Auto, Number, AnyOwner;
         }
 
@@ -74,6 +75,7 @@ namespace HC7API
                     else if (w[i].StartsWith("in=")) foreach (string p in w[i].Substring(3).Split(',')) op.Parents.Add(p.Split(':'));
                     else if (w[i].StartsWith("filter=")) op.Filters.AddRange(w[i].Substring(7).Split(','));
                     else if (w[i].StartsWith("seed=")) op.Seeds.AddRange(w[i].Substring(5).Split(';'));
+                    else if (w[i].StartsWith("empty=")) op.Empty.AddRange(w[i].Substring(6).Split(','));
                     else foreach (string k in w[i].Split(',')) op.Keys.Add(Pair(k));
                 }
                 Ops[w[0]] = op;
@@ -156,9 +158,13 @@ namespace HC7API
         {
             Op op;
             if (!Ops.TryGetValue(service + "." + name, out op)) op = new Op { Verb = "call", Coll = "Error" };
-            string root = op.Verb == "list" ? op.Coll + "s" : op.Coll;
+            string root = op.Verb == "list" ? Plural(op.Coll) : op.Coll;
             if (Field(f, "HostUserName") != ConfigurationManager.AppSettings["HostUserName"] || Field(f, "HostPassword") != ConfigurationManager.AppSettings["HostPassword"])
-                return Fail(root, "Invalid host user name or password.");
+            {
+                Answer no = Fail(root, "Invalid host user name or password.");
+                if (op.Empty.Count > 0) no.Xml = "<" + root + "><" + string.Join(" /><", op.Empty.ToArray()) + " /></" + root + ">";
+                return no;
+            }
             if (!f.ContainsKey("OwnerName")) f["OwnerName"] = Field(f, "HostUserName");
             f.Remove("HostUserName");
             f.Remove("HostPassword");
@@ -215,7 +221,8 @@ namespace HC7API
                         sb.Append(Xml(op.Coll, i));
                     }
                     a.Xml = "<" + root + "><RecordCount>" + count + "</RecordCount>" + sb + "</" + root + ">";
-                    a.Text = count + " " + Words(op.Coll).ToLower() + (count == 1 ? "" : "s") + " found.";
+                    string w = Words(count == 1 ? op.Coll : Plural(op.Coll));
+                    a.Text = count + " " + (w.Length > 1 && char.IsUpper(w[1]) ? w : w.ToLower()) + " found.";
                     return a;
                 case "call":
                     a.Xml = "<" + root + " />";
@@ -296,6 +303,12 @@ namespace HC7API
         {
             string v;
             return d.TryGetValue(key, out v) && v != null ? v : "";
+        }
+
+        static string Plural(string s)
+        {
+            if (s.EndsWith("y")) return s.Substring(0, s.Length - 1) + "ies";
+            return s.EndsWith("s") || s.EndsWith("x") ? s + "es" : s + "s";
         }
 
         // "ExchangeMailbox" reads "Exchange mailbox".
