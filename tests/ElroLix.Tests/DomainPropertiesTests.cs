@@ -12,9 +12,7 @@ namespace ElroLix.Tests
 
         public DomainPropertiesTests()
         {
-            var page = browser.Post("DomainManager/AddWebsite.aspx", "btnAddWebsite", Browser.Login(owner,
-                "tbWebsiteName", Site, "tbWebsiteOwner", owner, "tbIPArress", "10.0.0.1", "tbSoldPlanID", "1"));
-            Assert.Equal("Green", page.Color("lblError"));
+            browser.AddWebsite(owner, Site);
         }
 
         Page Post(string page, string button, params string[] fields)

@@ -21,13 +21,6 @@ namespace ElroLix.Tests
                 "tbMailboxName", mailbox, "tbMailPassword", "secret", "selAccountType", "IMAP", "tbMailDomainName", "mail.example.com", "tbFAddress", mailbox + "@example.org"));
         }
 
-        void AddWebsite(string site)
-        {
-            var page = browser.Post("DomainManager/AddWebsite.aspx", "btnAddWebsite", Browser.Login(owner,
-                "tbWebsiteName", site, "tbWebsiteOwner", owner, "tbIPArress", "10.0.0.1", "tbSoldPlanID", "1"));
-            Assert.Equal("Green", page.Color("lblError"));
-        }
-
         Page AddDatabase(string button, string database, string instance, string site)
         {
             return browser.Post("DatabaseManager/AddDatabase.aspx", button, Browser.Login(owner, "selDatabaseType", "MySQL", "tbDBInstanceName", instance,
@@ -101,7 +94,7 @@ namespace ElroLix.Tests
         [Fact]
         public void DatabasesAddedWithAPickedInstanceAreListed()
         {
-            AddWebsite("db.example.com");
+            browser.AddWebsite(owner, "db.example.com");
             Assert.Contains("../Controls/GetDatabaseInstances.aspx", browser.Get("DatabaseManager/AddDatabase.aspx").Html);
             var instances = browser.Get("Controls/GetDatabaseInstances.aspx" + Query("DatabaseType=MySQL")).Html;
             string instance = Regex.Match(instances, "<DBInstanceName>(.+?)</DBInstanceName>").Groups[1].Value;
@@ -125,7 +118,7 @@ namespace ElroLix.Tests
         [Fact]
         public void DatabasePasswordBackupRestoreAndDeleteThroughBothButtons()
         {
-            AddWebsite("store.example.com");
+            browser.AddWebsite(owner, "store.example.com");
             AddDatabase("btnAddDatabase", "orders", "MySQL01", "store.example.com");
             foreach (var soap in new[] { "", "SOAP" })
             {
@@ -171,7 +164,7 @@ namespace ElroLix.Tests
         [Fact]
         public void MySqlDsnsAreAddedListedAndDeleted()
         {
-            AddWebsite("dsn.example.com");
+            browser.AddWebsite(owner, "dsn.example.com");
             foreach (var (button, dsn) in new[] { ("btnAddDSN", "crm"), ("btnAddDSNSOAP", "erp") })
             {
                 var page = browser.Post("DSNManager/DSNAddMySQLDSN.aspx", button, Browser.Login(owner, "tbDBInstanceName", "MySQL01", "tbDSNName", dsn,

@@ -10,14 +10,6 @@ namespace ElroLix.Tests
         readonly Browser browser = new Browser();
         readonly string owner = "om" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
-        string AddWebsite(string name)
-        {
-            var page = browser.Post("DomainManager/AddWebsite.aspx", "btnAddWebsite", Browser.Login(owner,
-                "tbWebsiteName", name, "tbWebsiteOwner", owner, "tbIPArress", "10.0.0.1", "tbSoldPlanID", "1"));
-            Assert.Equal("Green", page.Color("lblError"));
-            return name;
-        }
-
         Page Post(string url, string button, params string[] fields)
         {
             return browser.Post(url, button, Browser.Login(owner, fields));
@@ -38,7 +30,7 @@ namespace ElroLix.Tests
         [Fact]
         public void SharedSSLsAreAddedListedAndReadAsXml()
         {
-            string site = AddWebsite(owner + ".com");
+            string site = browser.AddWebsite(owner, owner + ".com");
             foreach (var button in new[] { "btnAddSharedSSL", "btnAddSharedSSLSOAP" })
                 Green(Post("SSLManager/SSLAddSharedSSL.aspx", button, "tbWebsiteName", site, "tbSSLName", button, "tbSSLPath", "/ssl/" + button),
                     "SSL " + button + " was added.");
@@ -64,7 +56,7 @@ namespace ElroLix.Tests
         [Fact]
         public void TwoStatsSitesAreAddedListedAndDeletedOneByOne()
         {
-            string first = AddWebsite("a." + owner + ".com"), second = AddWebsite("b." + owner + ".com");
+            string first = browser.AddWebsite(owner, "a." + owner + ".com"), second = browser.AddWebsite(owner, "b." + owner + ".com");
             Green(Post("StatsManager/SM_AddStatsSite.aspx", "btnAddStatSite", "tbSiteName", first), "Stats site " + first + " was added.");
             Green(Post("StatsManager/SM_AddStatsSite.aspx", "btnAddStatSiteSOAP", "tbSiteName", second), "Stats site " + second + " was added.");
             Red(Post("StatsManager/SM_AddStatsSite.aspx", "btnAddStatSiteSOAP", "tbSiteName", "never.com"), "Website never.com was not found.");
@@ -87,7 +79,7 @@ namespace ElroLix.Tests
         [Fact]
         public void PerlColdFusionAndASPFusionAreEnabledThenDisabled()
         {
-            string site = AddWebsite(owner + ".com");
+            string site = browser.AddWebsite(owner, owner + ".com");
             var pages = new[] {
                 new[] { "Perl", "ScriptingManager/EnablePerl.aspx", "btnEnablePerl", "ScriptingManager/SMDisablePerl.aspx", "btnDisablePerl" },
                 new[] { "ColdFusion", "ScriptingManager/SMEnableColdFusion.aspx", "btnEnableColdFusion", "ScriptingManager/SMDisableColdFusion.aspx", "btnDisableColdFusion" },
@@ -109,7 +101,7 @@ namespace ElroLix.Tests
         [Fact]
         public void FrontPageIsInstalled()
         {
-            string site = AddWebsite(owner + ".com");
+            string site = browser.AddWebsite(owner, owner + ".com");
             foreach (var button in new[] { "btnIntallFrontPage", "btnIntallFrontPageSOAP" })
                 Green(Post("FrontPageManager/FMInstallFrontPage.aspx", button, "tbWebsiteName", site, "tbSMTP", "mail." + site),
                     "Website " + site + ": FrontPage is now Installed.");
@@ -119,7 +111,7 @@ namespace ElroLix.Tests
         [Fact]
         public void COMComponentIsRegisteredThenUnregisteredByItsFileName()
         {
-            string site = AddWebsite(owner + ".com");
+            string site = browser.AddWebsite(owner, owner + ".com");
             foreach (var soap in new[] { "", "SOAP" })
             {
                 Green(Post("COMManager/COMRegisterCOM.aspx", "btnRegisterCOM" + soap, "tbWebsiteName", site, "tbFilePath", @"D:\sites\bin\Com" + soap + ".dll"),
@@ -136,7 +128,7 @@ namespace ElroLix.Tests
         [Fact]
         public void IndexCatalogIsCreatedScannedAndRemoved()
         {
-            string site = AddWebsite(owner + ".com");
+            string site = browser.AddWebsite(owner, owner + ".com");
             foreach (var soap in new[] { "", "SOAP" })
             {
                 Green(Post("IndexServerManager/IMCreateCatalog.aspx", "btnCreateCatalog" + soap, "tbWebsiteName", site), "Catalog " + site + " was added.");

@@ -138,6 +138,15 @@ namespace ElroLix.Tests
             return new Page { Url = page.Url, Html = answer.Content.ReadAsStringAsync().Result };
         }
 
+        // Adds a website of the owner's through the Domain Manager's page, for the pages that act on one.
+        public string AddWebsite(string owner, string site)
+        {
+            var page = Post("DomainManager/AddWebsite.aspx", "btnAddWebsite", Login(owner,
+                "tbWebsiteName", site, "tbWebsiteOwner", owner, "tbIPArress", "10.0.0.1", "tbSoldPlanID", "1"));
+            Assert.Equal("Green", page.Color("lblError"));
+            return site;
+        }
+
         // The host login that the stand-in takes, and an owner of the test's own.
         public static string[] Login(string owner, params string[] more)
         {

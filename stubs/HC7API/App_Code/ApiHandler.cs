@@ -82,6 +82,14 @@ namespace HC7API
             }
         }
 
+        // The keys "Field" or "Field=RequestField" that Find takes.
+        static string[][] Keys(params string[] names)
+        {
+            string[][] keys = new string[names.Length][];
+            for (int i = 0; i < names.Length; i++) keys[i] = Pair(names[i]);
+            return keys;
+        }
+
         static string[] Pair(string s)
         {
             int i = s.IndexOf('=');

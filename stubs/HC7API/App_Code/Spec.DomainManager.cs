@@ -27,13 +27,11 @@ namespace HC7API
             "DomainManager.SetNameBasedFTPProperties set NameBasedFtpSite FTPName",
         };
 
-        static readonly string[][] WebsiteKey = new string[][] { new string[] { "WebsiteName", "WebsiteName" } };
-
         static Answer DomainHook(string service, string name, Dictionary<string, string> f)
         {
             if (service != "DomainManager") return null;
             string site = Field(f, "WebsiteName");
-            Dictionary<string, string> website = Find("Website", WebsiteKey, f, false);
+            Dictionary<string, string> website = Find("Website", Keys("WebsiteName"), f, false);
             if (name == "AddWebsite" || name == "AddSubDomain")
             {
                 if (name == "AddSubDomain")

@@ -36,7 +36,7 @@ namespace HC7API
         static Answer PropertiesHook(string service, string name, Dictionary<string, string> f)
         {
             if (service != "DomainProperties") return null;
-            Dictionary<string, string> site = Find("Website", new string[][] { new string[] { "WebsiteName", "WebsiteName" } }, f, false);
+            Dictionary<string, string> site = Find("Website", Keys("WebsiteName"), f, false);
             if (site != null && !SeededWebsites.Contains(site))
             {
                 // A website added again under the same name starts afresh.

@@ -40,7 +40,7 @@ namespace HC7API
 
             // A public folder comes with the first call that names it on a mail domain that is there;
             // mail-enabling it gives it its first address.
-            if (Field(f, "PublicFolderName") == "" || Find("ExchangeMailDomain", new string[][] { new string[] { "MailDomainName", "MailDomainName" } }, f, false) == null) return null;
+            if (Field(f, "PublicFolderName") == "" || Find("ExchangeMailDomain", Keys("MailDomainName"), f, false) == null) return null;
             Op op = Ops["ExchangeManager.MailEnableExchangePublicFolder"];
             Dictionary<string, string> folder = Find(op.Coll, op.Keys, f, false);
             if (folder == null) Items(op.Coll).Add(folder = New(op, f));

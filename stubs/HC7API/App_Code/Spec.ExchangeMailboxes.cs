@@ -38,8 +38,7 @@ namespace HC7API
         {
             if (service != "ExchangeManager") return null;
             // No page creates a mailbox database: it comes with the first mail domain that names it.
-            string[][] db = new string[][] { new string[] { "MailboxDatabaseName", "MailboxDatabaseName" } };
-            if (name == "AddExchangeMailDomain" && Field(f, "MailboxDatabaseName") != "" && Find("MailboxDatabase", db, f, true) == null)
+            if (name == "AddExchangeMailDomain" && Field(f, "MailboxDatabaseName") != "" && Find("MailboxDatabase", Keys("MailboxDatabaseName"), f, true) == null)
                 Items("MailboxDatabase").Add(new Dictionary<string, string> { { "MailboxDatabaseName", f["MailboxDatabaseName"] }, { "OwnerName", f["OwnerName"] } });
 
             if (name == "RemoveExchangeMailboxEmailAddress")

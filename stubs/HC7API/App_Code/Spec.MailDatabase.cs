@@ -28,20 +28,13 @@ namespace HC7API
             "DSNManager.DeleteODBCDSN del DSN DSNName,WebsiteName",
         };
 
-        static string[][] MailDbKeys(params string[] names)
-        {
-            string[][] keys = new string[names.Length][];
-            for (int i = 0; i < names.Length; i++) keys[i] = Pair(names[i]);
-            return keys;
-        }
-
         // Adds the item that no page creates (a mail domain, a mail list, a database instance, a DNS zone) when it isn't there.
         static Dictionary<string, string> MailDbEnsure(string coll, Dictionary<string, string> f, params string[] fields)
         {
-            Dictionary<string, string> item = Find(coll, MailDbKeys(fields), f, false);
+            Dictionary<string, string> item = Find(coll, Keys(fields), f, false);
             if (item != null) return item;
             item = new Dictionary<string, string>();
-            foreach (string[] k in MailDbKeys(fields)) item[k[0]] = Field(f, k[1]);
+            foreach (string[] k in Keys(fields)) item[k[0]] = Field(f, k[1]);
             item["OwnerName"] = f["OwnerName"];
             Items(coll).Add(item);
             return item;
@@ -62,7 +55,7 @@ namespace HC7API
                     return null;
                 }
                 if (domain != "") MailDbEnsure("MailDomain", f, "MailDomainName");
-                if (Field(f, "ListName") != "" && Find("MailList", MailDbKeys("ListName", "MailDomainName"), f, false) == null)
+                if (Field(f, "ListName") != "" && Find("MailList", Keys("ListName", "MailDomainName"), f, false) == null)
                 {
                     string members = "";
                     foreach (Dictionary<string, string> i in Items("Mailbox"))
@@ -71,14 +64,14 @@ namespace HC7API
                 }
                 return null;
             }
-            if (service == "ServerManager" && name == "GetDatabaseInstances" && Field(f, "DatabaseType") != "" && Find("DatabaseInstance", MailDbKeys("DatabaseType"), f, false) == null)
+            if (service == "ServerManager" && name == "GetDatabaseInstances" && Field(f, "DatabaseType") != "" && Find("DatabaseInstance", Keys("DatabaseType"), f, false) == null)
             {
                 // The instances of a database type come with the first call that names the type.
                 f["DBInstanceName"] = Field(f, "DatabaseType") + "01";
                 MailDbEnsure("DatabaseInstance", f, "DBInstanceName", "DatabaseType");
                 return null;
             }
-            if (service == "DatabaseManager" && name == "AddDatabase" && Find("Website", MailDbKeys("WebsiteName"), f, false) != null)
+            if (service == "DatabaseManager" && name == "AddDatabase" && Find("Website", Keys("WebsiteName"), f, false) != null)
             {
                 // The instance that a database names comes with it.
                 MailDbEnsure("DatabaseInstance", f, "DBInstanceName=DatabaseInstance", "DatabaseType");
@@ -87,7 +80,7 @@ namespace HC7API
             if (service == "DatabaseManager" && (name == "ChangeDatabasePassword" || name == "BackupDatabase" || name == "RestoreDatabase"))
             {
                 string db = Field(f, "DatabaseName"), path = Field(f, "BackupFilePath");
-                Dictionary<string, string> item = Find("Database", MailDbKeys("DatabaseName"), f, false);
+                Dictionary<string, string> item = Find("Database", Keys("DatabaseName"), f, false);
                 if (item == null) return Fail("Database", "Database " + db + " was not found.");
                 Answer a = new Answer();
                 a.Status = true;
@@ -117,7 +110,7 @@ namespace HC7API
                 // A zone comes with the first call that names it. Its file is read back as a RecordRow (ZoneName,
                 // ZoneFile) in the text of DNSZoneFile.
                 string zone = Field(f, "DNSZoneName");
-                Dictionary<string, string> item = Find("DNSZone", MailDbKeys("DNSZoneName"), f, false);
+                Dictionary<string, string> item = Find("DNSZone", Keys("DNSZoneName"), f, false);
                 if (item == null)
                 {
                     item = MailDbEnsure("DNSZone", f, "DNSZoneName");

@@ -36,7 +36,7 @@ namespace HC7API
                 string path = Field(f, "PhysicalPath");
                 f["COMName"] = path.Substring(path.LastIndexOfAny(new char[] { '\\', '/' }) + 1);
             }
-            Dictionary<string, string> catalog = service == "IndexServerManager" && name == "ScanCatalog" ? Find("Catalog", new string[][] { new string[] { "WebsiteName", "WebsiteName" } }, f, false) : null;
+            Dictionary<string, string> catalog = service == "IndexServerManager" && name == "ScanCatalog" ? Find("Catalog", Keys("WebsiteName"), f, false) : null;
             if (catalog != null)
             {
                 catalog["ScanType"] = Field(f, "ScanType");

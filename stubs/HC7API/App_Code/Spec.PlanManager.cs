@@ -35,15 +35,14 @@ namespace HC7API
             if (Field(f, "ResourceList").StartsWith(Raw)) f["ResourceList"] = PlanResources(f);
             if (name == "SellPlan")
             {
-                string[][] key = new string[][] { new string[] { "PlanName", "PlanName" } };
-                Dictionary<string, string> plan = Find("Plan", key, f, false) ?? Find("Plan", key, f, true);
+                Dictionary<string, string> plan = Find("Plan", Keys("PlanName"), f, false) ?? Find("Plan", Keys("PlanName"), f, true);
                 if (plan != null) { f["OwnerName"] = plan["OwnerName"]; f["ResourceList"] = Field(plan, "ResourceList"); }
             }
             if (name == "GetPurchasedPlans") f["CustomerName"] = f["OwnerName"];
             if (name == "GetSoldAddOns")
             {
                 // The add-ons come with the first call that names the sale.
-                Dictionary<string, string> sold = Find("SoldPlan", new string[][] { new string[] { "SoldPlanID", "SoldPlanID" } }, f, false);
+                Dictionary<string, string> sold = Find("SoldPlan", Keys("SoldPlanID"), f, false);
                 if (sold != null && !Items("SoldAddOn").Exists(i => Field(i, "SoldPlanID") == sold["SoldPlanID"]))
                 {
                     string list = Field(sold, "ResourceList");
