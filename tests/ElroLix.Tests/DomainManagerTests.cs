@@ -152,6 +152,10 @@ namespace ElroLix.Tests
         {
             AddWebsite("btnAddWebsite", "d1.example.com");
             AddWebsite("btnAddWebsite", "d2.example.com");
+            // What other managers added to d1 goes with it.
+            browser.Post("DomainProperties/DPGetHostHeaders.aspx", "btnGetHostHeaders", Browser.Login(owner, "tbWebsiteName", "d1.example.com"));
+            Green(browser.Post("DatabaseManager/AddDatabase.aspx", "btnAddDatabase", Browser.Login(owner, "selDatabaseType", "MySQL", "tbDBInstanceName", "MySQL01",
+                "tbWebsiteName", "d1.example.com", "tbDatabaseName", "d1db", "tbDatabaseLogin", "d1user", "tbDatabasePassword", "secret")));
             foreach (var button in new[] { "btnDeleteWebsite", "btnDeleteWebsiteSOAP" })
             {
                 string site = button == "btnDeleteWebsite" ? "d1.example.com" : "d2.example.com";
@@ -160,6 +164,10 @@ namespace ElroLix.Tests
                 Assert.Contains("No record found", browser.Post("DomainManager/DMGetWebsites.aspx", "btnGetWebsites", Browser.Login(owner, "tbWebsiteName", site)).Text("lblError"));
             }
             Assert.Equal("Ftp site d1.example.com was not found.", Load("GetFTPProperties", "FTPSiteName=d1.example.com"));
+            Assert.Contains("No record found", browser.Post("DatabaseManager/DM_GetDatabases.aspx", "btnGetDatabases", Browser.Login(owner)).Text("lblError"));
+            AddWebsite("btnAddWebsite", "d1.example.com");
+            var grid = browser.Post("DomainManager/DMGetWebsiteProperties.aspx", "btnGetWebsitePrp", Browser.Login(owner, "tbWebsiteName", "d1.example.com")).Grid();
+            Assert.Equal(new[] { "Ftp site", "Name based ftp site" }, grid.Skip(1).Select(row => row[0]));
         }
 
         [Fact]

@@ -47,6 +47,9 @@ namespace ElroLix.Tests
                 Assert.Equal("Exchange mail list list" + suffix + " was not found.", again.Text("lblError"));
                 Assert.Equal("Red", again.Color("lblError"));
             }
+            // A list added again has only its new address.
+            AddList("btnAddExchangeMailList", "list");
+            Assert.Equal(2, Post("ExchGetExchangeMailListEmailAddresses.aspx", "btnGetExchangeMailListEmailAddresses", "tbMailListName", "list").Grid().Count);
         }
 
         [Fact]
@@ -98,6 +101,8 @@ namespace ElroLix.Tests
 
                 remove = Post("ExchRemoveExchangeMailListEmailAddress.aspx", "btnRemoveExchangeMailListEmailAddress" + suffix, "tbEmailAddress", first, "tbMailListName", list);
                 Assert.Equal("Red", remove.Color("lblError"));
+                remove = Post("ExchRemoveExchangeMailListEmailAddress.aspx", "btnRemoveExchangeMailListEmailAddress" + suffix, "tbEmailAddress", added, "tbMailListName", list);
+                Assert.Equal("The primary address " + added + " can't be removed: make another address primary first.", remove.Text("lblError"));
             }
         }
 
@@ -127,6 +132,8 @@ namespace ElroLix.Tests
                 Assert.Equal(2, grid.Count);
                 Assert.Contains(added, grid[1]);
                 Assert.Contains("True", grid[1]);
+                remove = Post("ExchRemoveExchangePublicFolderEmailAddress.aspx", "btnRemoveExchangePublicFolderEmailAddress" + suffix, "tbEmailAddress", added, "tbPublicFolderName", folder);
+                Assert.Equal("The primary address " + added + " can't be removed: make another address primary first.", remove.Text("lblError"));
             }
             Assert.Equal(3, Post("ExchGetExchangePublicFolders.aspx", "btnGetExchangePublicFolders").Grid().Count);
         }
@@ -151,6 +158,26 @@ namespace ElroLix.Tests
         [Fact]
         public void WrongHostPasswordNeverAddedListOrMissingMailDomainShowTheErrorInRed()
         {
+            // A list and a public folder are not found through another mail domain of the owner's.
+            const string Other = "other.example.com";
+            Assert.Equal("Green", browser.Post("ExchangeManager/ExchAddExchangeMailDomain.aspx", "btnAddExchangeMailDomain", Browser.Login(owner,
+                "tbMailDomainName", Other, "tbMailPassword", "secret", "tbDomainName", Other, "tbMailboxDatabase", "DB1")).Color("lblError"));
+            AddList("btnAddExchangeMailList", "sales");
+            Post("ExchMailEnableExchangePublicFolder.aspx", "btnMailEnableExchangePublicFolder", "tbPublicFolderName", "pub");
+            foreach (var suffix in new[] { "", "SOAP" })
+                foreach (var (url, button, item, name, address) in new[] {
+                    ("ExchGetExchangeMailListEmailAddresses.aspx", "btnGetExchangeMailListEmailAddresses", "tbMailListName", "sales", ""),
+                    ("ExchAddExchangeMailListEmailAddress.aspx", "btnAddExchangeMailListEmailAddress", "tbMailListName", "sales", "sales2@" + Other),
+                    ("ExchRemoveExchangeMailListEmailAddress.aspx", "btnRemoveExchangeMailListEmailAddress", "tbMailListName", "sales", "sales.list@" + Domain),
+                    ("ExchRemoveExchangePublicFolderEmailAddress.aspx", "btnRemoveExchangePublicFolderEmailAddress", "tbPublicFolderName", "pub", "pub@" + Domain) })
+                {
+                    var page = browser.Post("ExchangeManager/" + url, button + suffix, Browser.Login(owner, item, name, "tbEmailAddress", address, "tbMailDomainName", Other));
+                    Assert.Equal("Red", page.Color("lblError"));
+                    Assert.EndsWith(" was not found.", page.Text("lblError"));
+                }
+            Assert.Equal(2, Post("ExchGetExchangeMailListEmailAddresses.aspx", "btnGetExchangeMailListEmailAddresses", "tbMailListName", "sales").Grid().Count);
+            Assert.Equal(2, Post("ExchGetExchangePublicFolderEmailAddresses.aspx", "btnGetExchangePublicFolderEmailAddresses", "tbPublicFolderName", "pub").Grid().Count);
+
             foreach (var suffix in new[] { "", "SOAP" })
             {
                 var wrong = browser.Post("ExchangeManager/ExchMailList.aspx", "btnEditExchangeMailList" + suffix, "tbHostName", "host", "tbHostPassword", "wrong",

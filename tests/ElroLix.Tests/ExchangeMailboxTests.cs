@@ -202,6 +202,7 @@ namespace ElroLix.Tests
         public void WrongHostPasswordOrAMailboxNeverAddedShowsTheErrorInRed()
         {
             AddDomainAndMailboxes();
+            AddDomain("btnAddExchangeMailDomain", "other.test");
             foreach (var suffix in new[] { "", "SOAP" })
             {
                 var page = browser.Post(Dir + "ExchAddExchangeMailbox.aspx", "btnAddExchangeMailbox" + suffix, "tbHostName", "host", "tbHostPassword", "wrong", "tbOwnerName", owner,
@@ -212,9 +213,13 @@ namespace ElroLix.Tests
                     ("ExchGetExchangeMailboxEmailAddresses.aspx", "btnGetExchangeMailboxEmailAddresses"), ("ExchMailAlias.aspx", "btnDisableExchangeMailboxForwarding"),
                     ("ExchGetExchangeMailboxPermissions.aspx", "btnGetExchangeMailboxPermissions") })
                 {
-                    page = Post(url, button + suffix, "tbMailboxName", "nobody", "tbMailDomainName", "ex.test");
-                    Assert.Equal("Exchange mailbox nobody was not found.", page.Text("lblError"));
-                    Assert.Equal("Red", page.Color("lblError"));
+                    // A mailbox never added, and alice in a mail domain that hasn't her.
+                    foreach (var (mailbox, domain) in new[] { ("nobody", "ex.test"), ("alice", "other.test") })
+                    {
+                        page = Post(url, button + suffix, "tbMailboxName", mailbox, "tbMailDomainName", domain);
+                        Assert.Equal("Exchange mailbox " + mailbox + " was not found.", page.Text("lblError"));
+                        Assert.Equal("Red", page.Color("lblError"));
+                    }
                 }
             }
         }

@@ -9,10 +9,10 @@ namespace ElroLix.Tests
         readonly Browser browser = new Browser();
         readonly string owner = "um" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
-        Page AddUser(string button, string user)
+        Page AddUser(string button, string user, string level = "Customer", string server = "")
         {
             return browser.Post("UserManager/UMAddUser.aspx", button, Browser.Login(owner,
-                "tbPlanName", "Gold", "tbNewUserName", user, "tbNewUserPassword", "secret", "tbEmailAddress", user + "@example.com"));
+                "tbPlanName", "Gold", "tbNewUserName", user, "tbNewUserPassword", "secret", "tbEmailAddress", user + "@example.com", "selResellerType", level, "tbServerName", server));
         }
 
         [Fact]
@@ -35,6 +35,17 @@ namespace ElroLix.Tests
                 var xml = browser.Get("SavedXML.aspx").Html;
                 Assert.Contains("<UserName>alice</UserName>", xml);
             }
+
+            // The filters: the level and the server that AddUser gave, and the platform.
+            AddUser("btnAddUser", "rita", "Reseller", "web1");
+            foreach (var button in new[] { "btnGetUsers", "btnGetUsersSOAP" })
+            {
+                var grid = browser.Post("UserManager/UMGetUsers.aspx", button, Browser.Login(owner, "cmbLevels", "Reseller", "cmbPlatform", "Windows")).Grid();
+                Assert.Equal(2, grid.Count);
+                Assert.Contains("rita", grid[1]);
+                Assert.Contains("No record found", browser.Post("UserManager/UMGetUsers.aspx", button, Browser.Login(owner, "tbServerName", "zzz")).Text("lblError"));
+                Assert.Contains("No record found", browser.Post("UserManager/UMGetUsers.aspx", button, Browser.Login(owner, "cmbPlatform", "Linux")).Text("lblError"));
+            }
         }
 
         [Fact]
@@ -45,6 +56,9 @@ namespace ElroLix.Tests
             {
                 var page = browser.Post("UserManager/UMChangeUserPassword.aspx", button, Browser.Login(owner, "tbUserName", "carol", "tbNewPassword", "n3w" + button));
                 Assert.Equal("Green", page.Color("lblError"));
+                var xml = browser.Get("Controls/GetUserProfile.aspx?HostName=host&HostPassword=host123&OwnerName=" + owner + "&UserName=carol").Html;
+                Assert.Contains("<NewUserPassword>n3w" + button + "</NewUserPassword>", xml);
+                Assert.DoesNotContain("NewPassword>", xml);
             }
             var missing = browser.Post("UserManager/UMChangeUserPassword.aspx", "btnChangePasswordSOAP", Browser.Login(owner, "tbUserName", "nobody", "tbNewPassword", "x"));
             Assert.Equal("Red", missing.Color("lblError"));

@@ -20,10 +20,10 @@ namespace HC7API
         // verb: add, list, get, set, del, call (checks the login and what it names, stores nothing),
         //       state:Field=Value (sets one field), primary (marks one item of its set as primary).
         // keys: the item's key fields, "Field" or "Field=RequestField".
-        // options: in=Collection:Field[=RequestField],... the item that holds this one, which must be there;
+        // options: in=Collection:Field[=RequestField][:Field...],... the item that holds this one, which must be there;
         //          auto  the item is not created by any page: it comes with the first call that names it;
         //          seed=Collection:Field=Value[:Field=Value];...  items that come with an added one ({Name} is a request field);
-        //          filter=Field,...  list filters from OptionalParam (empty means all);
+        //          filter=Field[=RequestField],...  list filters from OptionalParam (empty means all);
         //          number  the first key is a number given out by the add;
         //          anyowner  the item is looked up whatever its owner;
         //          empty=Field,...  fields that a refused login still answers, empty, for pages that read them.
@@ -31,15 +31,27 @@ namespace HC7API
         // its hook: a method that answers what the lines above can't say, or returns null.
         static readonly string[] UserSpec = new string[] {
             "UserManager.AddUser add User UserName=NewUserName",
-            "UserManager.GetUsers list User",
+            "UserManager.GetUsers list User filter=Platform,ResellerType=UserLevel,WebServerName=ServerName",
             "UserManager.GetUserProfile get User UserName",
             "UserManager.SetUserProfile set User UserName",
             "UserManager.ChangeUserPassword set User UserName",
         };
 
+        // A user is on this server's platform; ChangeUserPassword's NewPassword is the user's one password, NewUserPassword.
+        static Answer UserHook(string service, string name, Dictionary<string, string> f)
+        {
+            if (service == "UserManager" && name == "AddUser") f["Platform"] = "Windows";
+            if (service == "UserManager" && name == "ChangeUserPassword" && f.ContainsKey("NewPassword"))
+            {
+                f["NewUserPassword"] = f["NewPassword"];
+                f.Remove("NewPassword");
+            }
+            return null;
+        }
+
         delegate Answer Hook(string service, string name, Dictionary<string, string> f);
 
-        static readonly Hook[] Hooks = new Hook[] { DomainHook, PropertiesHook, PlanHook, MailboxHook, ListHook, MailDatabaseHook, OtherHook };
+        static readonly Hook[] Hooks = new Hook[] { UserHook, DomainHook, PropertiesHook, PlanHook, MailboxHook, ListHook, MailDatabaseHook, OtherHook };
 
         static readonly object Lock = new object();
         static readonly Dictionary<string, List<Dictionary<string, string>>> Store = new Dictionary<string, List<Dictionary<string, string>>>();
@@ -88,6 +100,14 @@ namespace HC7API
             string[][] keys = new string[names.Length][];
             for (int i = 0; i < names.Length; i++) keys[i] = Pair(names[i]);
             return keys;
+        }
+
+        // The keys of an "in=" item: Collection:Field[:Field...].
+        static string[][] ParentKeys(string[] p)
+        {
+            string[] names = new string[p.Length - 1];
+            Array.Copy(p, 1, names, 0, names.Length);
+            return Keys(names);
         }
 
         static string[] Pair(string s)
@@ -185,9 +205,8 @@ namespace HC7API
 
             foreach (string[] p in op.Parents)
             {
-                string[] k = Pair(p[1]);
-                Dictionary<string, string> parent = Find(p[0], new string[][] { k }, f, op.AnyOwner);
-                if (parent == null) return Fail(root, Words(p[0]) + " " + Field(f, k[1]) + " was not found.");
+                string[][] k = ParentKeys(p);
+                if (Find(p[0], k, f, op.AnyOwner) == null) return Fail(root, Words(p[0]) + " " + Field(f, k[0][1]) + " was not found.");
             }
 
             List<Dictionary<string, string>> items = Items(op.Coll);
@@ -222,8 +241,8 @@ namespace HC7API
                     {
                         if (!op.AnyOwner && Field(i, "OwnerName") != f["OwnerName"]) continue;
                         bool match = true;
-                        foreach (string[] p in op.Parents) { string[] k = Pair(p[1]); if (Field(i, k[0]) != Field(f, k[1])) match = false; }
-                        foreach (string flt in op.Filters) if (Field(f, flt) != "" && Field(f, flt) != Field(i, flt)) match = false;
+                        foreach (string[] p in op.Parents) foreach (string[] k in ParentKeys(p)) if (Field(i, k[0]) != Field(f, k[1])) match = false;
+                        foreach (string[] k in Keys(op.Filters.ToArray())) if (Field(f, k[1]) != "" && Field(f, k[1]) != Field(i, k[0])) match = false;
                         if (!match) continue;
                         count++;
                         sb.Append(Xml(op.Coll, i));
@@ -260,7 +279,7 @@ namespace HC7API
 
         static bool Same(Dictionary<string, string> a, Dictionary<string, string> b, List<string[]> parents)
         {
-            foreach (string[] p in parents) { string k = Pair(p[1])[0]; if (Field(a, k) != Field(b, k)) return false; }
+            foreach (string[] p in parents) foreach (string[] k in ParentKeys(p)) if (Field(a, k[0]) != Field(b, k[0])) return false;
             return Field(a, "OwnerName") == Field(b, "OwnerName");
         }
 
@@ -268,7 +287,7 @@ namespace HC7API
         {
             Dictionary<string, string> item = new Dictionary<string, string>();
             foreach (string[] k in op.Keys) item[k[0]] = Field(f, k[1]);
-            foreach (string[] p in op.Parents) { string[] k = Pair(p[1]); item[k[0]] = Field(f, k[1]); }
+            foreach (string[] p in op.Parents) foreach (string[] k in ParentKeys(p)) item[k[0]] = Field(f, k[1]);
             item["OwnerName"] = f["OwnerName"];
             return item;
         }

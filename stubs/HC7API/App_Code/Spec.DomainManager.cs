@@ -49,9 +49,12 @@ namespace HC7API
             }
             if (name == "DeleteWebsite" && website != null)
             {
-                // Its FTP sites and subdomains go with it.
-                foreach (string coll in new string[] { "FtpSite", "NameBasedFtpSite", "Website" })
-                    Items(coll).RemoveAll(i => Field(i, "OwnerName") == f["OwnerName"] && Field(i, coll == "Website" ? "ParentWebsite" : "WebsiteName") == site);
+                // Its subdomains, and every item of the owner's that names it or one of them, go with it.
+                List<string> names = new List<string> { site };
+                foreach (Dictionary<string, string> i in Items("Website"))
+                    if (Field(i, "OwnerName") == f["OwnerName"] && Field(i, "ParentWebsite") == site) names.Add(Field(i, "WebsiteName"));
+                foreach (KeyValuePair<string, List<Dictionary<string, string>>> c in Store)
+                    c.Value.RemoveAll(i => Field(i, "OwnerName") == f["OwnerName"] && (c.Key == "Website" ? Field(i, "ParentWebsite") == site : names.Contains(Field(i, "WebsiteName"))));
                 return null;
             }
             if (name == "GetWebsiteProperties")

@@ -39,9 +39,6 @@ namespace HC7API
             Dictionary<string, string> site = Find("Website", Keys("WebsiteName"), f, false);
             if (site != null && !SeededWebsites.Contains(site))
             {
-                // A website added again under the same name starts afresh.
-                foreach (string c in new string[] { "HostHeader", "PrivateFolder", "CustomError", "VirtualDirectory", "WebsiteRedirection", "WebsitePermissions" })
-                    Items(c).RemoveAll(i => Field(i, "OwnerName") == site["OwnerName"] && Field(i, "WebsiteName") == site["WebsiteName"]);
                 foreach (string s in WebsiteSeeds) Seed(s, site, f);
                 SeededWebsites.Add(site);
             }

@@ -13,10 +13,10 @@ namespace HC7API
             "ExchangeManager.GetExchangeMailListAdvanceProperties get ExchangeMailList ListName,MailDomainName in=ExchangeMailDomain:MailDomainName",
             "ExchangeManager.SetExchangeMailListAdvanceProperties set ExchangeMailList ListName,MailDomainName in=ExchangeMailDomain:MailDomainName",
             "ExchangeManager.GetExchangeMailListAcceptedSenders get ExchangeMailList ListName,MailDomainName in=ExchangeMailDomain:MailDomainName",
-            "ExchangeManager.GetExchangeMailListEmailAddresses list ExchangeMailListEmail in=ExchangeMailDomain:MailDomainName,ExchangeMailList:ListName",
-            "ExchangeManager.AddExchangeMailListEmailAddress add ExchangeMailListEmail EmailAddress,ListName in=ExchangeMailDomain:MailDomainName,ExchangeMailList:ListName",
-            "ExchangeManager.SetExchangeMailListEmailAddressAsPrimary primary ExchangeMailListEmail EmailAddress,ListName in=ExchangeMailDomain:MailDomainName,ExchangeMailList:ListName",
-            "ExchangeManager.RemoveExchangeMailListEmailAddress del ExchangeMailListEmail EmailAddress,ListName in=ExchangeMailDomain:MailDomainName,ExchangeMailList:ListName",
+            "ExchangeManager.GetExchangeMailListEmailAddresses list ExchangeMailListEmail in=ExchangeMailDomain:MailDomainName,ExchangeMailList:ListName:MailDomainName",
+            "ExchangeManager.AddExchangeMailListEmailAddress add ExchangeMailListEmail EmailAddress,ListName,MailDomainName in=ExchangeMailDomain:MailDomainName,ExchangeMailList:ListName:MailDomainName",
+            "ExchangeManager.SetExchangeMailListEmailAddressAsPrimary primary ExchangeMailListEmail EmailAddress,ListName,MailDomainName in=ExchangeMailDomain:MailDomainName,ExchangeMailList:ListName:MailDomainName",
+            "ExchangeManager.RemoveExchangeMailListEmailAddress del ExchangeMailListEmail EmailAddress,ListName,MailDomainName in=ExchangeMailDomain:MailDomainName,ExchangeMailList:ListName:MailDomainName",
             "ExchangeManager.GetExchangePublicFolders list ExchangePublicFolder in=ExchangeMailDomain:MailDomainName",
             "ExchangeManager.MailEnableExchangePublicFolder state:MailEnabled=True ExchangePublicFolder PublicFolderName,MailDomainName in=ExchangeMailDomain:MailDomainName",
             "ExchangeManager.GetExchangePublicFolderAdvanceProperties get ExchangePublicFolder PublicFolderName,MailDomainName in=ExchangeMailDomain:MailDomainName",
@@ -24,10 +24,10 @@ namespace HC7API
             "ExchangeManager.SetExchangePublicFolderAcceptedSenders set ExchangePublicFolder PublicFolderName,MailDomainName in=ExchangeMailDomain:MailDomainName",
             "ExchangeManager.GetExchangePublicFolderRejectedSenders get ExchangePublicFolder PublicFolderName,MailDomainName in=ExchangeMailDomain:MailDomainName",
             "ExchangeManager.SetExchangePublicFolderRejectedSenders set ExchangePublicFolder PublicFolderName,MailDomainName in=ExchangeMailDomain:MailDomainName",
-            "ExchangeManager.GetExchangePublicFolderEmailAddresses list ExchangePublicFolderEmail in=ExchangeMailDomain:MailDomainName,ExchangePublicFolder:PublicFolderName",
-            "ExchangeManager.AddExchangePublicFolderEmailAddress add ExchangePublicFolderEmail EmailAddress,PublicFolderName in=ExchangeMailDomain:MailDomainName,ExchangePublicFolder:PublicFolderName",
-            "ExchangeManager.SetExchangePublicFolderEmailAddressAsPrimary primary ExchangePublicFolderEmail EmailAddress,PublicFolderName in=ExchangeMailDomain:MailDomainName,ExchangePublicFolder:PublicFolderName",
-            "ExchangeManager.RemoveExchangePublicFolderEmailAddress del ExchangePublicFolderEmail EmailAddress,PublicFolderName in=ExchangeMailDomain:MailDomainName,ExchangePublicFolder:PublicFolderName",
+            "ExchangeManager.GetExchangePublicFolderEmailAddresses list ExchangePublicFolderEmail in=ExchangeMailDomain:MailDomainName,ExchangePublicFolder:PublicFolderName:MailDomainName",
+            "ExchangeManager.AddExchangePublicFolderEmailAddress add ExchangePublicFolderEmail EmailAddress,PublicFolderName,MailDomainName in=ExchangeMailDomain:MailDomainName,ExchangePublicFolder:PublicFolderName:MailDomainName",
+            "ExchangeManager.SetExchangePublicFolderEmailAddressAsPrimary primary ExchangePublicFolderEmail EmailAddress,PublicFolderName,MailDomainName in=ExchangeMailDomain:MailDomainName,ExchangePublicFolder:PublicFolderName:MailDomainName",
+            "ExchangeManager.RemoveExchangePublicFolderEmailAddress del ExchangePublicFolderEmail EmailAddress,PublicFolderName,MailDomainName in=ExchangeMailDomain:MailDomainName,ExchangePublicFolder:PublicFolderName:MailDomainName",
         };
 
         static Answer ListHook(string service, string name, Dictionary<string, string> f)
@@ -38,9 +38,9 @@ namespace HC7API
                 f["ListEmailAddress"] = Field(f, "ListDisplayName").Replace(" ", "") + "@" + Field(f, "MailDomainName");
             if (name == "AddExchangeMailListEmailAddress" || name == "AddExchangePublicFolderEmailAddress") f["IsPrimary"] = "False";
 
-            // A public folder comes with the first call that names it on a mail domain that is there;
+            // A public folder comes with the first call but a removal that names it on a mail domain that is there;
             // mail-enabling it gives it its first address.
-            if (Field(f, "PublicFolderName") == "" || Find("ExchangeMailDomain", Keys("MailDomainName"), f, false) == null) return null;
+            if (Field(f, "PublicFolderName") == "" || name.StartsWith("Remove") || Find("ExchangeMailDomain", Keys("MailDomainName"), f, false) == null) return null;
             Op op = Ops["ExchangeManager.MailEnableExchangePublicFolder"];
             Dictionary<string, string> folder = Find(op.Coll, op.Keys, f, false);
             if (folder == null) Items(op.Coll).Add(folder = New(op, f));

@@ -7,7 +7,7 @@ namespace HC7API
     {
         // A mailbox comes with two e-mail addresses (the first primary), its forwarding (none) and
         // its own full access; its other operations name the mailbox and its mail domain.
-        const string InMailbox = "in=ExchangeMailbox:MailboxName,ExchangeMailDomain:MailDomainName";
+        const string InMailbox = "in=ExchangeMailDomain:MailDomainName,ExchangeMailbox:MailboxName:MailDomainName";
 
         static readonly string[] MailboxSpec = new string[] {
             "ExchangeManager.AddExchangeMailDomain add ExchangeMailDomain MailDomainName",
@@ -41,15 +41,17 @@ namespace HC7API
             if (name == "AddExchangeMailDomain" && Field(f, "MailboxDatabaseName") != "" && Find("MailboxDatabase", Keys("MailboxDatabaseName"), f, true) == null)
                 Items("MailboxDatabase").Add(new Dictionary<string, string> { { "MailboxDatabaseName", f["MailboxDatabaseName"] }, { "OwnerName", f["OwnerName"] } });
 
-            if (name == "RemoveExchangeMailboxEmailAddress")
+            // The primary address of a mailbox, a mail list or a public folder stays.
+            if (name.StartsWith("RemoveExchange") && name.EndsWith("EmailAddress"))
             {
-                Dictionary<string, string> address = Find("ExchangeMailboxEmailAddress", Ops["ExchangeManager." + name].Keys, f, false);
+                Op op = Ops["ExchangeManager." + name];
+                Dictionary<string, string> address = Find(op.Coll, op.Keys, f, false);
                 if (address != null && Field(address, "IsPrimary") == "True")
-                    return Fail("ExchangeMailboxEmailAddress", "The primary address " + Field(address, "EmailAddress") + " can't be removed: make another address primary first.");
+                    return Fail(op.Coll, "The primary address " + Field(address, "EmailAddress") + " can't be removed: make another address primary first.");
             }
 
-            // What is in a mailbox or a mail domain (of any Exchange group) goes with it.
-            if (name == "DeleteExchangeMailbox" || name == "DeleteExchangeMailDomain")
+            // What is in a mailbox, a mail list or a mail domain (of any Exchange group) goes with it.
+            if (name == "DeleteExchangeMailbox" || name == "DeleteExchangeMailList" || name == "DeleteExchangeMailDomain")
             {
                 Op op = Ops["ExchangeManager." + name];
                 if (Find(op.Coll, op.Keys, f, false) == null) return null;

@@ -42,10 +42,6 @@ namespace HC7API
                 catalog["ScanType"] = Field(f, "ScanType");
                 return new Answer { Status = true, Root = "Catalog", Xml = Xml("Catalog", catalog), Text = "Catalog " + Field(f, "WebsiteName") + " was scanned." };
             }
-            // They go with their website.
-            if (service == "DomainManager" && name == "DeleteWebsite")
-                foreach (string c in new string[] { "SSL", "StatsSite", "COM", "Catalog" })
-                    Items(c).RemoveAll(i => Field(i, "OwnerName") == f["OwnerName"] && Field(i, "WebsiteName") == Field(f, "WebsiteName"));
             return null;
         }
     }
