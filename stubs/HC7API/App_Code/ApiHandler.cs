@@ -40,8 +40,9 @@ namespace HC7API
         // A user is on this server's platform; ChangeUserPassword's NewPassword is the user's one password, NewUserPassword.
         static Answer UserHook(string service, string name, Dictionary<string, string> f)
         {
-            if (service == "UserManager" && name == "AddUser") f["Platform"] = "Windows";
-            if (service == "UserManager" && name == "ChangeUserPassword" && f.ContainsKey("NewPassword"))
+            if (service != "UserManager") return null;
+            if (name == "AddUser") f["Platform"] = "Windows";
+            if (name == "ChangeUserPassword" && f.ContainsKey("NewPassword"))
             {
                 f["NewUserPassword"] = f["NewPassword"];
                 f.Remove("NewPassword");
@@ -62,9 +63,10 @@ namespace HC7API
         class Op
         {
             public string Verb, Coll, Value;
-            public List<string[]> Keys = new List<string[]>();
-            public List<string[]> Parents = new List<string[]>();
-            public List<string> Filters = new List<string>(), Seeds = new List<string>(), Empty = new List<string>();
+            public List<string[]> Keys = new List<string[]>(), Filters = new List<string[]>();
+            // Each "in=" item: its collection and its keys.
+            public List<KeyValuePair<string, string[][]>> Parents = new List<KeyValuePair<string, string[][]>>();
+            public List<string> Seeds = new List<string>(), Empty = new List<string>();
             public bool Auto, Number, AnyOwner;
         }
 
@@ -84,8 +86,12 @@ namespace HC7API
                     if (w[i] == "auto") op.Auto = true;
                     else if (w[i] == "number") op.Number = true;
                     else if (w[i] == "anyowner") op.AnyOwner = true;
-                    else if (w[i].StartsWith("in=")) foreach (string p in w[i].Substring(3).Split(',')) op.Parents.Add(p.Split(':'));
-                    else if (w[i].StartsWith("filter=")) op.Filters.AddRange(w[i].Substring(7).Split(','));
+                    else if (w[i].StartsWith("in=")) foreach (string p in w[i].Substring(3).Split(','))
+                    {
+                        string[] c = p.Split(new char[] { ':' }, 2);
+                        op.Parents.Add(new KeyValuePair<string, string[][]>(c[0], Keys(c[1].Split(':'))));
+                    }
+                    else if (w[i].StartsWith("filter=")) op.Filters.AddRange(Keys(w[i].Substring(7).Split(',')));
                     else if (w[i].StartsWith("seed=")) op.Seeds.AddRange(w[i].Substring(5).Split(';'));
                     else if (w[i].StartsWith("empty=")) op.Empty.AddRange(w[i].Substring(6).Split(','));
                     else foreach (string k in w[i].Split(',')) op.Keys.Add(Pair(k));
@@ -100,14 +106,6 @@ namespace HC7API
             string[][] keys = new string[names.Length][];
             for (int i = 0; i < names.Length; i++) keys[i] = Pair(names[i]);
             return keys;
-        }
-
-        // The keys of an "in=" item: Collection:Field[:Field...].
-        static string[][] ParentKeys(string[] p)
-        {
-            string[] names = new string[p.Length - 1];
-            Array.Copy(p, 1, names, 0, names.Length);
-            return Keys(names);
         }
 
         static string[] Pair(string s)
@@ -203,11 +201,8 @@ namespace HC7API
             }
             if (!Ops.ContainsKey(service + "." + name)) return Fail("Error", service + " has no operation " + name + ".");
 
-            foreach (string[] p in op.Parents)
-            {
-                string[][] k = ParentKeys(p);
-                if (Find(p[0], k, f, op.AnyOwner) == null) return Fail(root, Words(p[0]) + " " + Field(f, k[0][1]) + " was not found.");
-            }
+            foreach (KeyValuePair<string, string[][]> p in op.Parents)
+                if (Find(p.Key, p.Value, f, op.AnyOwner) == null) return Fail(root, Words(p.Key) + " " + Field(f, p.Value[0][1]) + " was not found.");
 
             List<Dictionary<string, string>> items = Items(op.Coll);
             Dictionary<string, string> item = op.Verb == "list" || op.Verb == "call" ? null : Find(op.Coll, op.Keys, f, op.AnyOwner);
@@ -241,8 +236,8 @@ namespace HC7API
                     {
                         if (!op.AnyOwner && Field(i, "OwnerName") != f["OwnerName"]) continue;
                         bool match = true;
-                        foreach (string[] p in op.Parents) foreach (string[] k in ParentKeys(p)) if (Field(i, k[0]) != Field(f, k[1])) match = false;
-                        foreach (string[] k in Keys(op.Filters.ToArray())) if (Field(f, k[1]) != "" && Field(f, k[1]) != Field(i, k[0])) match = false;
+                        foreach (KeyValuePair<string, string[][]> p in op.Parents) foreach (string[] k in p.Value) if (Field(i, k[0]) != Field(f, k[1])) match = false;
+                        foreach (string[] k in op.Filters) if (Field(f, k[1]) != "" && Field(f, k[1]) != Field(i, k[0])) match = false;
                         if (!match) continue;
                         count++;
                         sb.Append(Xml(op.Coll, i));
@@ -258,7 +253,13 @@ namespace HC7API
                 default:
                     if (item == null) return Fail(root, what + " was not found.");
                     if (op.Verb == "get") a.Text = what + " was read.";
-                    else if (op.Verb == "del") { items.Remove(item); a.Text = what + " was deleted."; }
+                    else if (op.Verb == "del")
+                    {
+                        // A primary address stays until another one is made primary.
+                        if (Field(item, "IsPrimary") == "True") return Fail(root, "The primary address " + Field(item, "EmailAddress") + " can't be removed: make another address primary first.");
+                        items.Remove(item);
+                        a.Text = what + " was deleted.";
+                    }
                     else if (op.Verb == "state") { string[] v = Pair(op.Value); item[v[0]] = v[1]; a.Text = what + ": " + v[0] + " is now " + v[1] + "."; }
                     else if (op.Verb == "primary")
                     {
@@ -277,9 +278,9 @@ namespace HC7API
             return a;
         }
 
-        static bool Same(Dictionary<string, string> a, Dictionary<string, string> b, List<string[]> parents)
+        static bool Same(Dictionary<string, string> a, Dictionary<string, string> b, List<KeyValuePair<string, string[][]>> parents)
         {
-            foreach (string[] p in parents) foreach (string[] k in ParentKeys(p)) if (Field(a, k[0]) != Field(b, k[0])) return false;
+            foreach (KeyValuePair<string, string[][]> p in parents) foreach (string[] k in p.Value) if (Field(a, k[0]) != Field(b, k[0])) return false;
             return Field(a, "OwnerName") == Field(b, "OwnerName");
         }
 
@@ -287,7 +288,7 @@ namespace HC7API
         {
             Dictionary<string, string> item = new Dictionary<string, string>();
             foreach (string[] k in op.Keys) item[k[0]] = Field(f, k[1]);
-            foreach (string[] p in op.Parents) foreach (string[] k in ParentKeys(p)) item[k[0]] = Field(f, k[1]);
+            foreach (KeyValuePair<string, string[][]> p in op.Parents) foreach (string[] k in p.Value) item[k[0]] = Field(f, k[1]);
             item["OwnerName"] = f["OwnerName"];
             return item;
         }

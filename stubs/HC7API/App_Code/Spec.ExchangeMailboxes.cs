@@ -41,15 +41,6 @@ namespace HC7API
             if (name == "AddExchangeMailDomain" && Field(f, "MailboxDatabaseName") != "" && Find("MailboxDatabase", Keys("MailboxDatabaseName"), f, true) == null)
                 Items("MailboxDatabase").Add(new Dictionary<string, string> { { "MailboxDatabaseName", f["MailboxDatabaseName"] }, { "OwnerName", f["OwnerName"] } });
 
-            // The primary address of a mailbox, a mail list or a public folder stays.
-            if (name.StartsWith("RemoveExchange") && name.EndsWith("EmailAddress"))
-            {
-                Op op = Ops["ExchangeManager." + name];
-                Dictionary<string, string> address = Find(op.Coll, op.Keys, f, false);
-                if (address != null && Field(address, "IsPrimary") == "True")
-                    return Fail(op.Coll, "The primary address " + Field(address, "EmailAddress") + " can't be removed: make another address primary first.");
-            }
-
             // What is in a mailbox, a mail list or a mail domain (of any Exchange group) goes with it.
             if (name == "DeleteExchangeMailbox" || name == "DeleteExchangeMailList" || name == "DeleteExchangeMailDomain")
             {
