@@ -31,13 +31,13 @@ namespace ElroLix.DatabaseManager
 		protected ElroLix.Includes.Header header;
 
 		/// <summary>
-		/// Runs on postbacks too. Posted values load before Page_Load, so while the URL carries
-		/// DatabaseName it replaces whatever was typed in the box.
+		/// Runs on postbacks too. Posted values load before Page_Load, so the URL's DatabaseName
+		/// fills the box only on the first request and never replaces typed text.
 		/// </summary>
 		protected void Page_Load(object sender, System.EventArgs e)
 		{
 			header.Heading = "Database Manager - BackupDatabase";
-			if(Request.QueryString["DatabaseName"] != null)
+			if(!IsPostBack && Request.QueryString["DatabaseName"] != null)
 			{
 				tbDatabaseName.Text = Request.QueryString["DatabaseName"];
 			}
