@@ -72,8 +72,8 @@ namespace ElroLix.DatabaseManager
 			header.Heading ="Database Manager - ChangeDatabasePassword";
 
 			// The database name can be prefilled from the query string. Only a non-null value is
-			// copied, so without the key the box keeps its posted or markup value.
-			if(Request.QueryString["DatabaseName"] != null)
+			// copied, and only on first load, so otherwise the box keeps its posted or markup value.
+			if(!IsPostBack && Request.QueryString["DatabaseName"] != null)
 			{
 				tbDatabaseName.Text = Request.QueryString["DatabaseName"];
 			}
