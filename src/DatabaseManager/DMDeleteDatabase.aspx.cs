@@ -34,10 +34,9 @@ namespace ElroLix.DatabaseManager
 			// Put user code to initialize the page here
 			header.Heading = "Database Manager - DeleteDatabase";
 
-			// This runs on every request, postbacks included, and Load comes before the click
-			// event. So while the query string holds DatabaseName, its value replaces anything
-			// typed in the box before the handler reads it.
-			if(Request.QueryString["DatabaseName"]!=null)
+			// Load comes before the click event, so the query-string DatabaseName is applied only
+			// on the first request and does not replace what was typed in the box on a postback.
+			if(!IsPostBack && Request.QueryString["DatabaseName"]!=null)
 			{
 				tbDatabaseName.Text = Request.QueryString["DatabaseName"];
 			}
