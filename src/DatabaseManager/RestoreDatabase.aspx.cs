@@ -35,9 +35,9 @@ namespace ElroLix.DatabaseManager
 		{
 			header.Heading = "Database Manager - RestoreDatabase";
 
-			// This runs on every load, postbacks included, so while the query string holds
-			// DatabaseName, both click handlers read that value rather than an edited one.
-			if(Request.QueryString["DatabaseName"] != null)
+			// This runs on the first load only, so on postbacks both click handlers read
+			// the name as edited in the field.
+			if(!IsPostBack && Request.QueryString["DatabaseName"] != null)
 			{
 				tbDatabaseName.Text = Request.QueryString["DatabaseName"];
 			}
