@@ -261,10 +261,10 @@ namespace ElroLix.DomainManager
 				String strRequest = "<?xml version='1.0' encoding='utf-8'?>";
 				strRequest = strRequest + "<soap:Envelope xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xmlns:xsd='http://www.w3.org/2001/XMLSchema' xmlns:soap='http://schemas.xmlsoap.org/soap/envelope/'>" + "<soap:Body>";
 				strRequest = strRequest + "<GetWebsiteProperties xmlns='http://tempuri.org/'>";
-				strRequest = strRequest + "<HostUserName>" + strHostUserName + "</HostUserName>";
-				strRequest = strRequest + "<HostPassword>" + strHostPassword + "</HostPassword>";
-				strRequest = strRequest + "<OwnerName>" + strOwnerName + "</OwnerName>";
-				strRequest = strRequest + "<WebsiteName>" + strWebsiteName + "</WebsiteName>";
+				strRequest = strRequest + "<HostUserName>" + System.Security.SecurityElement.Escape(strHostUserName) + "</HostUserName>";
+				strRequest = strRequest + "<HostPassword>" + System.Security.SecurityElement.Escape(strHostPassword) + "</HostPassword>";
+				strRequest = strRequest + "<OwnerName>" + System.Security.SecurityElement.Escape(strOwnerName) + "</OwnerName>";
+				strRequest = strRequest + "<WebsiteName>" + System.Security.SecurityElement.Escape(strWebsiteName) + "</WebsiteName>";
 				strRequest = strRequest + "<OptionalParam>" + strOptionalParam + "</OptionalParam>";
 				strRequest = strRequest + "</GetWebsiteProperties>" ;
 				strRequest = strRequest + "</soap:Body>" + "</soap:Envelope>";
