@@ -54,11 +54,10 @@ namespace ElroLix.PlanManager
 		protected System.Web.UI.WebControls.Button btnAddUserSOAP;
 
       /// <summary>
-      /// Static, so the rows outlive each request and carry across postbacks. Every request in the
-      /// application domain reads and writes this one instance, and each first (non-postback) load
-      /// replaces it.
+      /// Kept in the page's view state, so the rows carry across postbacks of this page only.
+      /// Each first (non-postback) load starts a new table.
       /// </summary>
-      private static DataTable tbResources;
+      private DataTable tbResources;
 
 		protected ElroLix.Includes.Header header;
 
@@ -79,7 +78,8 @@ namespace ElroLix.PlanManager
 			{
 				// A new table never has these columns, so both Contains checks pass. Columns added
 				// by name alone hold strings, so quantities stay text.
-				tbResources = new DataTable();
+				tbResources = new DataTable("Resources");
+				ViewState["tbResources"] = tbResources;
 				if(!tbResources.Columns.Contains("ResourceName"))
 				{
 					tbResources.Columns.Add("ResourceName");	
@@ -89,6 +89,10 @@ namespace ElroLix.PlanManager
 					tbResources.Columns.Add("Quantity");	
 				}
 				BindDataGrid();	
+			}
+			else
+			{
+				tbResources = (DataTable) ViewState["tbResources"];
 			}
 
 		}
