@@ -16,11 +16,11 @@ namespace ElroLix.PlanManager
 	public class PMEditPlan : System.Web.UI.Page
 	{
 		/// <summary>
-		/// Static so the resource rows outlive the page object between postbacks. Each first,
+		/// Kept in the session so the resource rows outlive the page object between postbacks. Each first,
 		/// non-postback load replaces it with an empty table. Rows hold ResourceName and Quantity
 		/// as the strings the operator typed.
 		/// </summary>
-		static DataTable	tbResources;
+		DataTable	tbResources;
 
 		protected System.Web.UI.WebControls.Label			lblError;
 		protected System.Web.UI.HtmlControls.HtmlForm  Form1;
@@ -86,7 +86,12 @@ namespace ElroLix.PlanManager
 				if(!tbResources.Columns.Contains("Quantity")){
 					tbResources.Columns.Add("Quantity");
 				}
+				Session["PMEditPlanResources"]	 = tbResources;
 				BindDataGrid();
+			}
+			else
+			{
+				tbResources						 = (DataTable)Session["PMEditPlanResources"];
 			}
 		}
 
@@ -344,7 +349,7 @@ namespace ElroLix.PlanManager
 											 + System.Security.SecurityElement.Escape(tbYRecPrice.Text)			 + "</Parameter>";
 				strArrayList				 += "<Parameter Name=\"DefaultDuration\">"
 											 + System.Security.SecurityElement.Escape(tbDefDuration.Text)		 + "</Parameter>";
-				strArrayList				 += "<Parameter Name=\"ResourceList\">" + xResource.OuterXml
+				strArrayList				 += "<Parameter Name=\"ResourceList\">" + (xResource == null ? "" : xResource.OuterXml)
 												+ "</Parameter>";
 				strArrayList				 += "</Parameters>";
 
