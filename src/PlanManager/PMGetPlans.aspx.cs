@@ -211,9 +211,9 @@ namespace ElroLix.PlanManager
                             "<soap:Envelope xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xmlns:xsd='http://www.w3.org/2001/XMLSchema' xmlns:soap='http://schemas.xmlsoap.org/soap/envelope/'>" +
                             "<soap:Body>" +
                             "<GetPlans xmlns='http://tempuri.org/'>" +
-                            "<HostUserName>" + strHostUserName + "</HostUserName>" +
-                            "<HostPassword>" + strHostPassword + "</HostPassword>" +
-                            "<OwnerName>" + strOwnerName + "</OwnerName>" +
+                            "<HostUserName>" + System.Security.SecurityElement.Escape(strHostUserName) + "</HostUserName>" +
+                            "<HostPassword>" + System.Security.SecurityElement.Escape(strHostPassword) + "</HostPassword>" +
+                            "<OwnerName>" + System.Security.SecurityElement.Escape(strOwnerName) + "</OwnerName>" +
                             "<OptionalParam>" + strOptionalParam + "</OptionalParam>" +
                             "</GetPlans>" +
                             "</soap:Body>" +
