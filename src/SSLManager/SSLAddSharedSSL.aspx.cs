@@ -184,12 +184,12 @@ namespace ElroLix.SSLManager
                             "<soap:Envelope xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xmlns:xsd='http://www.w3.org/2001/XMLSchema' xmlns:soap='http://schemas.xmlsoap.org/soap/envelope/'>" +
                             "<soap:Body>" +
                             "<AddSharedSSL xmlns='http://tempuri.org/'>" +
-                            "<HostUserName>" + strHostUserName + "</HostUserName>" +
-                            "<HostPassword>" + strHostPassword + "</HostPassword>" +
-                            "<OwnerName>" + strOwnerName + "</OwnerName>" +
-                            "<SSLName>" + strSSLName + "</SSLName>" +
-                            "<SSLDirectoryPath>" + strSSLPath + "</SSLDirectoryPath>" +
-                            "<WebsiteName>" + strWebsiteName + "</WebsiteName>" +
+                            "<HostUserName>" + System.Security.SecurityElement.Escape(strHostUserName) + "</HostUserName>" +
+                            "<HostPassword>" + System.Security.SecurityElement.Escape(strHostPassword) + "</HostPassword>" +
+                            "<OwnerName>" + System.Security.SecurityElement.Escape(strOwnerName) + "</OwnerName>" +
+                            "<SSLName>" + System.Security.SecurityElement.Escape(strSSLName) + "</SSLName>" +
+                            "<SSLDirectoryPath>" + System.Security.SecurityElement.Escape(strSSLPath) + "</SSLDirectoryPath>" +
+                            "<WebsiteName>" + System.Security.SecurityElement.Escape(strWebsiteName) + "</WebsiteName>" +
                             "<OptionalParam>" + strOptionalParam + "</OptionalParam>" +
                             "</AddSharedSSL>" +
                             "</soap:Body>" +
