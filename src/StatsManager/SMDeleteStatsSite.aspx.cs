@@ -35,9 +35,9 @@ namespace ElroLix.StatsManager
 		{
             header.Heading = "Stats Manager - DeleteStatsSite";
 			// Lets a link prefill the site name. Page_Load runs on postbacks too, and before the
-			// button handlers. While SiteName is in the URL, it sets the box before the handlers
-			// read it.
-			if ( Request.QueryString["SiteName"]!=null )
+			// button handlers, so the box is set only on the first load and a typed value is kept
+			// on postback.
+			if ( !IsPostBack && Request.QueryString["SiteName"]!=null )
 			{
 				tbSiteName.Text = Request.QueryString["SiteName"];
 			}
