@@ -146,7 +146,7 @@ namespace ElroLix.StatsManager
                 string strOptionalParam = "";
 
                 strOptionalParam = "<Parameters>" +
-                                        "<Parameter Name=\"WebsiteName\">" + tbDomainName.Text + "</Parameter>" +
+                                        "<Parameter Name=\"WebsiteName\">" + System.Security.SecurityElement.Escape(tbDomainName.Text) + "</Parameter>" +
                                     "</Parameters>";
 
                 Response objResponse = new Response();
@@ -211,9 +211,9 @@ namespace ElroLix.StatsManager
                             "<soap:Envelope xmlns:xsi='http://www.w3.org/2001/XMLSchema-instance' xmlns:xsd='http://www.w3.org/2001/XMLSchema' xmlns:soap='http://schemas.xmlsoap.org/soap/envelope/'>" +
                             "<soap:Body>" +
                             "<GetStatsSites xmlns='http://tempuri.org/'>" +
-                            "<HostUserName>" + strHostUserName + "</HostUserName>" +
-                            "<HostPassword>" + strHostPassword + "</HostPassword>" +
-                            "<OwnerName>" + strOwnerName + "</OwnerName>" +
+                            "<HostUserName>" + System.Security.SecurityElement.Escape(strHostUserName) + "</HostUserName>" +
+                            "<HostPassword>" + System.Security.SecurityElement.Escape(strHostPassword) + "</HostPassword>" +
+                            "<OwnerName>" + System.Security.SecurityElement.Escape(strOwnerName) + "</OwnerName>" +
                             "<OptionalParam>" + strOptionalParam + "</OptionalParam>" +
                             "</GetStatsSites>" +
                             "</soap:Body>" +
