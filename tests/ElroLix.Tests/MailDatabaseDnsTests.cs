@@ -132,7 +132,9 @@ namespace ElroLix.Tests
                 Assert.Equal("Red", page.Color("lblError"));
             }
 
-            Assert.Equal("Green", browser.Post("DatabaseManager/DMDeleteDatabase.aspx", "btnDeleteDatabase", Browser.Login(owner, "tbDatabaseName", "orders")).Color("lblError"));
+            // A name typed over the one in the page's address is the one deleted.
+            AddDatabase("btnAddDatabase", "archive", "MySQL01", "store.example.com");
+            Assert.Equal("Green", browser.Post("DatabaseManager/DMDeleteDatabase.aspx?DatabaseName=archive", "btnDeleteDatabase", Browser.Login(owner, "tbDatabaseName", "orders")).Color("lblError"));
             foreach (var (url, button) in new[] { ("DMDeleteDatabase.aspx", "btnDeleteDatabaseSOAP"), ("BackupDatabase.aspx", "btnBackupDatabase"), ("DMChangePassword.aspx", "btnChangePasswordSOAP") })
             {
                 var page = browser.Post("DatabaseManager/" + url, button, Browser.Login(owner, "tbDatabaseName", "orders", "tbDatabaseUser", "ordersuser", "tbDBPassword", "x"));
@@ -165,7 +167,7 @@ namespace ElroLix.Tests
         public void MySqlDsnsAreAddedListedAndDeleted()
         {
             browser.AddWebsite(owner, "dsn.example.com");
-            foreach (var (button, dsn) in new[] { ("btnAddDSN", "crm"), ("btnAddDSNSOAP", "erp") })
+            foreach (var (button, dsn) in new[] { ("btnAddDSN", "crm"), ("btnAddDSNSOAP", "r&d") })
             {
                 var page = browser.Post("DSNManager/DSNAddMySQLDSN.aspx", button, Browser.Login(owner, "tbDBInstanceName", "MySQL01", "tbDSNName", dsn,
                     "tbWebsiteName", "dsn.example.com", "tbDatabaseName", dsn + "db", "chkTrace", "on"));
@@ -179,7 +181,7 @@ namespace ElroLix.Tests
                 var grid = list.Grid();
                 Assert.Equal(3, grid.Count);
                 Assert.Contains(grid, row => Array.IndexOf(row, "crm") >= 0 && Array.IndexOf(row, "MySQL") >= 0);
-                Assert.Contains(grid, row => Array.IndexOf(row, "erp") >= 0);
+                Assert.Contains(grid, row => Array.IndexOf(row, "r&d") >= 0);
             }
 
             foreach (var (button, color) in new[] { ("btnDeleteDSN", "Green"), ("btnDeleteDSNSOAP", "Red") })
@@ -188,6 +190,7 @@ namespace ElroLix.Tests
                 Assert.Equal(color, page.Color("lblError"));
             }
             Assert.Equal(2, browser.Post("DSNManager/DNS.aspx", "btnGetODBCDSNs", Browser.Login(owner)).Grid().Count);
+            Assert.Equal("Green", browser.Post("DSNManager/DSNDeleteODBCDSN.aspx", "btnDeleteDSNSOAP", Browser.Login(owner, "tbDSNName", "r&d", "tbWebsiteName", "dsn.example.com")).Color("lblError"));
         }
 
         [Fact]

@@ -54,6 +54,7 @@ namespace ElroLix.Tests
             foreach (var button in new[] { "btnAddPlan", "btnAddPlanSOAP" })
             {
                 var page = WithResources("PlanManager/PMAddPlan.aspx", "DiskSpace", "500", "Bandwidth", "10", "Mailboxes", "5");
+                new Browser().Get("PlanManager/PMAddPlan.aspx"); // another user's grid is another table
                 page = Click(page, "Edit", 1);
                 page = Click(page, "Update", 0, Box(page, "tbQty"), "20");
                 page = Click(page, "Delete", 2);
@@ -90,6 +91,7 @@ namespace ElroLix.Tests
             foreach (var button in new[] { "btnEditPlan", "btnEditPlanSOAP" })
             {
                 var page = WithResources("PlanManager/PMEditPlan.aspx", "DiskSpace", "700", "Sites", "3");
+                new Browser().Get("PlanManager/PMEditPlan.aspx");
                 page = browser.Submit(page, button, Browser.Login(owner, "tbPlanName", "Silver", "tbDesc", "By " + button, "cmbStatus", "Inactive"));
                 Assert.Equal("Plan Silver was changed.", page.Text("lblError"));
                 Assert.Equal("Green", page.Color("lblError"));
@@ -99,6 +101,8 @@ namespace ElroLix.Tests
                 Assert.Contains("<Status>Inactive</Status>", xml);
                 Assert.DoesNotContain("Bandwidth", xml);
             }
+            var none = browser.Post("PlanManager/PMEditPlan.aspx", "btnEditPlanSOAP", Browser.Login(owner, "tbPlanName", "Silver"));
+            Assert.Equal("Plan Silver was changed.", none.Text("lblError"));
         }
 
         [Fact]
