@@ -16,7 +16,7 @@ namespace ElroLix.PlanManager
 	public class PMEditPlan : System.Web.UI.Page
 	{
 		/// <summary>
-		/// Kept in the session so the resource rows outlive the page object between postbacks. Each first,
+		/// Kept in the page's view state, as in PMAddPlan, so the rows outlive the page object between postbacks. Each first,
 		/// non-postback load replaces it with an empty table. Rows hold ResourceName and Quantity
 		/// as the strings the operator typed.
 		/// </summary>
@@ -79,19 +79,19 @@ namespace ElroLix.PlanManager
 			{
 				// Both columns are untyped, so DataTable stores them as strings. On a fresh table
 				// the Contains checks always find nothing, so both columns are always added.
-				tbResources						 = new DataTable();
+				tbResources						 = new DataTable("Resources");
 				if(!tbResources.Columns.Contains("ResourceName")){
 					tbResources.Columns.Add("ResourceName");
 				}
 				if(!tbResources.Columns.Contains("Quantity")){
 					tbResources.Columns.Add("Quantity");
 				}
-				Session["PMEditPlanResources"]	 = tbResources;
+				ViewState["tbResources"]		 = tbResources;
 				BindDataGrid();
 			}
 			else
 			{
-				tbResources						 = (DataTable)Session["PMEditPlanResources"];
+				tbResources						 = (DataTable)ViewState["tbResources"];
 			}
 		}
 
