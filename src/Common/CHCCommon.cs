@@ -174,8 +174,8 @@ namespace ElroLix.Common
 			{
 				XmlDocument objXmlDoc = new System.Xml.XmlDocument();
 				objParam=objXmlDoc.CreateNode(XmlNodeType.Element,"Parameter","");
-				// The value's markup is copied as child content, not escaped.
-				objParam.InnerXml=xValue.OuterXml;
+				// The value's markup is copied as child content, not escaped; a null value leaves it empty.
+				objParam.InnerXml=(xValue == null ? "" : xValue.OuterXml);
 				XmlAttribute attr;
 				attr=objXmlDoc.CreateAttribute("Name");
 				attr.Value = strAttributeName;

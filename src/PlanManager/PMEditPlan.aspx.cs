@@ -156,6 +156,7 @@ namespace ElroLix.PlanManager
 			}
 			dgResources.EditItemIndex	 = -1;
 			BindDataGrid();
+			dgResources.ShowFooter		 = true;
 		}
 
 		/// <summary>
