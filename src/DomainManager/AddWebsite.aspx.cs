@@ -190,8 +190,8 @@ namespace ElroLix.DomainManager
 				string strOptionalParam = "";
 
 				// Free text goes through SecurityElement.Escape so characters such as < and & keep
-				// the XML well-formed; the boolean texts need no escaping. On this path
-				// DefaultDocumentList is always sent, even when the checkbox is off.
+				// the XML well-formed; the boolean texts need no escaping. DefaultDocumentList is
+				// sent only when the checkbox is on, as on the proxy path.
 				strOptionalParam = "<Parameters><Parameter Name=\"DNSServerName\">" + System.Security.SecurityElement.Escape(tbDNSServerName.Text) +
 					"</Parameter><Parameter Name=\"AllowAnonymous\">" + System.Security.SecurityElement.Escape(rAllowAnonymous.SelectedValue) +
 					"</Parameter><Parameter Name=\"ReadAccess\">" + chkReadAccess.Checked.ToString() +
@@ -201,9 +201,9 @@ namespace ElroLix.DomainManager
 					"</Parameter><Parameter Name=\"ScriptSourceAccess\">" + chkScriptSource.Checked.ToString() +
 					"</Parameter><Parameter Name=\"DirectoryBrowsingAccess\">" + chkBrowsing.Checked.ToString() +
 					"</Parameter><Parameter Name=\"FrontPageExtensionsAccess\">" + chkFPageExtension.Checked.ToString() +
-					"</Parameter><Parameter Name=\"EnableDefaultDocument\">" + chkEnable.Checked.ToString() +
-					"</Parameter><Parameter Name=\"DefaultDocumentList\">" + System.Security.SecurityElement.Escape(tbDefDoc.Text) +
-					"</Parameter></Parameters>";
+					"</Parameter><Parameter Name=\"EnableDefaultDocument\">" + chkEnable.Checked.ToString() + "</Parameter>" +
+					(chkEnable.Checked ? "<Parameter Name=\"DefaultDocumentList\">" + System.Security.SecurityElement.Escape(tbDefDoc.Text) + "</Parameter>" : "") +
+					"</Parameters>";
 				
 				//soap response
 				Response response = new Response();

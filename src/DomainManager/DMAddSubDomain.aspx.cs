@@ -106,8 +106,8 @@ namespace ElroLix.DomainManager
                 optNode.AppendChild(xdoc.ImportNode(myHCCommon.AddParameter("DirectoryBrowsingAccess", chkBrowsing.Checked.ToString()), true));
                 optNode.AppendChild(xdoc.ImportNode(myHCCommon.AddParameter("FrontPageExtensionsAccess", chkFPageExtension.Checked.ToString()), true));
                 optNode.AppendChild(xdoc.ImportNode(myHCCommon.AddParameter("EnableDefaultDocument", chkEnable.Checked.ToString()), true));
-                // DefaultDocumentList goes out only when the default document is enabled. The SOAP
-                // path always sends it.
+                // DefaultDocumentList goes out only when the default document is enabled, on both
+                // paths.
                 if (chkEnable.Checked)
                     optNode.AppendChild(xdoc.ImportNode(myHCCommon.AddParameter("DefaultDocumentList", tbDefDoc.Text), true));
 
@@ -234,7 +234,7 @@ namespace ElroLix.DomainManager
                     "<Parameter Name=\"DirectoryBrowsingAccess\">" + chkBrowsing.Checked.ToString() + "</Parameter>" +
                     "<Parameter Name=\"FrontPageExtensionsAccess\">" + chkFPageExtension.Checked.ToString() + "</Parameter>" +
                     "<Parameter Name=\"EnableDefaultDocument\">" + chkEnable.Checked.ToString() + "</Parameter>" +
-                    "<Parameter Name=\"DefaultDocumentList\">" + System.Security.SecurityElement.Escape(tbDefDoc.Text) + "</Parameter>" +
+                    (chkEnable.Checked ? "<Parameter Name=\"DefaultDocumentList\">" + System.Security.SecurityElement.Escape(tbDefDoc.Text) + "</Parameter>" : "") +
                     "</Parameters>";
 
 				Response objResponse = new Response();
