@@ -156,14 +156,15 @@ namespace ElroLix.PlanManager
 			// Leaves edit mode, so an edit index cannot point past the shortened list.
 			dgResources.EditItemIndex=-1;		
 			BindDataGrid();	
+			dgResources.ShowFooter=true;		
 		}
 
 		protected void dgResources_EditCommand(object source, System.Web.UI.WebControls.DataGridCommandEventArgs e)
 		{
 			dgResources.EditItemIndex=e.Item.ItemIndex;		
 			BindDataGrid();
-			// The footer stays hidden while a row is being edited; Update and Cancel show it
-			// again.
+			// The footer stays hidden while a row is being edited; Update, Cancel and Delete
+			// show it again.
 			dgResources.ShowFooter=false;
 		}
 
