@@ -45,6 +45,10 @@ namespace ElroLix.SSLManager
 			header.Heading = "SSL Manager - GetSSLs";
 
 			// Put user code to initialize the page here
+			if(!Page.IsPostBack)
+			{
+				tdGrid.Visible = false;
+			}
 		}
 
 		#region Web Form Designer generated code
