@@ -65,7 +65,7 @@ namespace ElroLix.ExchangeManager {
         /// event args.
         /// </summary>
         private void OnSetExchangeMailListAdvancePropertiesOperationCompleted(object arg) {
-            // When dc is null, the outcome of the call, including any error, is dropped without
+            // When no handler is attached, the outcome of the call, including any error, is dropped without
             // notice.
             if ((this.SetExchangeMailListAdvancePropertiesCompleted != null)) {
                 // InvokeAsync always hands its completion callback an InvokeCompletedEventArgs, so
@@ -138,7 +138,7 @@ namespace ElroLix.ExchangeManager {
         }
         
         private void OnDeleteExchangeMailListOperationCompleted(object arg) {
-            // When dd is null, the outcome of the delete is lost, including an error from the
+            // When no handler is attached, the outcome of the delete is lost, including an error from the
             // server.
             if ((this.DeleteExchangeMailListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
@@ -199,7 +199,7 @@ namespace ElroLix.ExchangeManager {
         }
         
         private void OnGetExchangeMailListEmailAddressesOperationCompleted(object arg) {
-            // When de is null, the address list returned by the server is dropped.
+            // When no handler is attached, the address list returned by the server is dropped.
             if ((this.GetExchangeMailListEmailAddressesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.GetExchangeMailListEmailAddressesCompleted(this, new GetExchangeMailListEmailAddressesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -265,7 +265,7 @@ namespace ElroLix.ExchangeManager {
         }
         
         private void OnAddExchangeMailListEmailAddressOperationCompleted(object arg) {
-            // When df is null, nothing reports whether the address was added.
+            // When no handler is attached, nothing reports whether the address was added.
             if ((this.AddExchangeMailListEmailAddressCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.AddExchangeMailListEmailAddressCompleted(this, new AddExchangeMailListEmailAddressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -330,7 +330,7 @@ namespace ElroLix.ExchangeManager {
         }
         
         private void OnSetExchangeMailListEmailAddressAsPrimaryOperationCompleted(object arg) {
-            // When dg is null, the result of setting the primary address is dropped.
+            // When no handler is attached, the result of setting the primary address is dropped.
             if ((this.SetExchangeMailListEmailAddressAsPrimaryCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.SetExchangeMailListEmailAddressAsPrimaryCompleted(this, new SetExchangeMailListEmailAddressAsPrimaryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -395,7 +395,7 @@ namespace ElroLix.ExchangeManager {
         }
         
         private void OnRemoveExchangeMailListEmailAddressOperationCompleted(object arg) {
-            // When dh is null, the result of the removal and any error are dropped.
+            // When no handler is attached, the result of the removal and any error are dropped.
             if ((this.RemoveExchangeMailListEmailAddressCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.RemoveExchangeMailListEmailAddressCompleted(this, new RemoveExchangeMailListEmailAddressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -454,7 +454,7 @@ namespace ElroLix.ExchangeManager {
         }
         
         private void OnGetExchangeMailListAcceptedSendersOperationCompleted(object arg) {
-            // When di is null, the accepted senders returned by the server are dropped.
+            // When no handler is attached, the accepted senders returned by the server are dropped.
             if ((this.GetExchangeMailListAcceptedSendersCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.GetExchangeMailListAcceptedSendersCompleted(this, new GetExchangeMailListAcceptedSendersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -514,7 +514,7 @@ namespace ElroLix.ExchangeManager {
         }
         
         private void OnSetExchangeMailListAcceptedSendersOperationCompleted(object arg) {
-            // When dj is null, the outcome of setting accepted senders is lost.
+            // When no handler is attached, the outcome of setting accepted senders is lost.
             if ((this.SetExchangeMailListAcceptedSendersCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.SetExchangeMailListAcceptedSendersCompleted(this, new SetExchangeMailListAcceptedSendersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -573,7 +573,7 @@ namespace ElroLix.ExchangeManager {
         }
         
         private void OnGetExchangeMailListRejectedSendersOperationCompleted(object arg) {
-            // When dk is null, the rejected senders returned by the server are dropped.
+            // When no handler is attached, the rejected senders returned by the server are dropped.
             if ((this.GetExchangeMailListRejectedSendersCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.GetExchangeMailListRejectedSendersCompleted(this, new GetExchangeMailListRejectedSendersCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));

@@ -123,7 +123,7 @@ namespace ElroLix.ExchangeManager {
         }
         
         /// <summary>
-        /// When ck is null the result, including any Error, is discarded.
+        /// When no handler is attached the result, including any Error, is discarded.
         /// </summary>
         private void OnSetExchangeMailboxAdvancePropertiesOperationCompleted(object arg) {
             if ((this.SetExchangeMailboxAdvancePropertiesCompleted != null)) {
@@ -185,7 +185,7 @@ namespace ElroLix.ExchangeManager {
         }
         
         private void OnEnableExchangeMailboxOperationCompleted(object arg) {
-            // When cl is null the result, including any Error, is discarded.
+            // When no handler is attached the result, including any Error, is discarded.
             if ((this.EnableExchangeMailboxCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.EnableExchangeMailboxCompleted(this, new EnableExchangeMailboxCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -239,7 +239,7 @@ namespace ElroLix.ExchangeManager {
         }
         
         private void OnDisableExchangeMailboxOperationCompleted(object arg) {
-            // When cm is null the result, including any Error, is discarded.
+            // When no handler is attached the result, including any Error, is discarded.
             if ((this.DisableExchangeMailboxCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.DisableExchangeMailboxCompleted(this, new DisableExchangeMailboxCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -307,7 +307,7 @@ namespace ElroLix.ExchangeManager {
         }
         
         private void OnDeleteExchangeMailboxOperationCompleted(object arg) {
-            // When cn is null the result, including any Error, is discarded.
+            // When no handler is attached the result, including any Error, is discarded.
             if ((this.DeleteExchangeMailboxCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.DeleteExchangeMailboxCompleted(this, new DeleteExchangeMailboxCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -363,7 +363,7 @@ namespace ElroLix.ExchangeManager {
         }
         
         private void OnGetExchangeMailboxEmailAddressesOperationCompleted(object arg) {
-            // When co is null the result, including any Error, is discarded.
+            // When no handler is attached the result, including any Error, is discarded.
             if ((this.GetExchangeMailboxEmailAddressesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.GetExchangeMailboxEmailAddressesCompleted(this, new GetExchangeMailboxEmailAddressesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -429,7 +429,7 @@ namespace ElroLix.ExchangeManager {
         }
         
         private void OnAddExchangeMailboxEmailAddressOperationCompleted(object arg) {
-            // When cp is null the result, including any Error, is discarded.
+            // When no handler is attached the result, including any Error, is discarded.
             if ((this.AddExchangeMailboxEmailAddressCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.AddExchangeMailboxEmailAddressCompleted(this, new AddExchangeMailboxEmailAddressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -491,7 +491,7 @@ namespace ElroLix.ExchangeManager {
         }
         
         private void OnSetExchangeMailboxEmailAddressAsPrimaryOperationCompleted(object arg) {
-            // When cq is null the result, including any Error, is discarded.
+            // When no handler is attached the result, including any Error, is discarded.
             if ((this.SetExchangeMailboxEmailAddressAsPrimaryCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.SetExchangeMailboxEmailAddressAsPrimaryCompleted(this, new SetExchangeMailboxEmailAddressAsPrimaryCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
@@ -553,7 +553,7 @@ namespace ElroLix.ExchangeManager {
         }
         
         private void OnRemoveExchangeMailboxEmailAddressOperationCompleted(object arg) {
-            // When cr is null the result, including any Error, is discarded.
+            // When no handler is attached the result, including any Error, is discarded.
             if ((this.RemoveExchangeMailboxEmailAddressCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 this.RemoveExchangeMailboxEmailAddressCompleted(this, new RemoveExchangeMailboxEmailAddressCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
