@@ -13,7 +13,7 @@ namespace ElroLix.Tests
         Page AddWebsite(string button, string site, string type = "DNS&Destination")
         {
             return browser.Post("DomainManager/AddWebsite.aspx", button, Browser.Login(owner,
-                "tbWebsiteName", site, "tbWebsiteOwner", owner, "tbIPArress", "10.0.0.7", "tbSoldPlanID", "1", "cmbWebsiteType", type, "chkReadAccess", "on"));
+                "tbWebsiteName", site, "tbWebsiteOwner", owner, "tbIPArress", "10.0.0.7", "tbSoldPlanID", "1", "cmbWebsiteType", type, "chkReadAccess", "on", "tbDefDoc", "index.htm"));
         }
 
         string Load(string page, string query)
@@ -37,7 +37,7 @@ namespace ElroLix.Tests
             foreach (var button in new[] { "btnAddSubDomain", "btnAddSubDomainSOAP" })
             {
                 var sub = browser.Post("DomainManager/DMAddSubDomain.aspx", button, Browser.Login(owner,
-                    "tbSubDomainName", button + ".a.example.com", "tbWebsiteName", "a.example.com", "tbSubDomainOwner", owner, "tbIPArress", "10.0.0.8", "tbSoldPlanID", "1", "cmbSubDomainType", "DNSOnly"));
+                    "tbSubDomainName", button + ".a.example.com", "tbWebsiteName", "a.example.com", "tbSubDomainOwner", owner, "tbIPArress", "10.0.0.8", "tbSoldPlanID", "1", "cmbSubDomainType", "DNSOnly", "tbDefDoc", "index.htm"));
                 Green(sub);
             }
             var orphan = browser.Post("DomainManager/DMAddSubDomain.aspx", "btnAddSubDomainSOAP", Browser.Login(owner,
@@ -64,6 +64,7 @@ namespace ElroLix.Tests
             var xml = Load("GetWebsites", "");
             Assert.Contains("<RecordCount>4</RecordCount>", xml);
             Assert.Contains("<WebsiteName>b.example.com</WebsiteName>", xml);
+            Assert.DoesNotContain("index.htm", xml); // no default document list unless Enable is ticked, by either button
         }
 
         [Fact]

@@ -31,6 +31,7 @@ namespace ElroLix.Tests
         public void SharedSSLsAreAddedListedAndReadAsXml()
         {
             string site = browser.AddWebsite(owner, owner + ".com");
+            Assert.DoesNotContain("aSwitch", browser.Get("SSLManager/SSLGetSSLs.aspx").Html); // nothing listed yet
             foreach (var button in new[] { "btnAddSharedSSL", "btnAddSharedSSLSOAP" })
                 Green(Post("SSLManager/SSLAddSharedSSL.aspx", button, "tbWebsiteName", site, "tbSSLName", button, "tbSSLPath", "/ssl/" + button),
                     "SSL " + button + " was added.");

@@ -57,7 +57,9 @@ namespace ElroLix.Tests
                 new Browser().Get("PlanManager/PMAddPlan.aspx"); // another user's grid is another table
                 page = Click(page, "Edit", 1);
                 page = Click(page, "Update", 0, Box(page, "tbQty"), "20");
-                page = Click(page, "Delete", 2);
+                page = Click(page, "Edit", 0);
+                page = Click(page, "Delete", 2); // deleting another row while one is edited keeps the Add row
+                Assert.Contains(">Add</a>", page.Html);
                 var grid = page.Grid("dgResources");
                 Assert.Contains(grid, row => row[0] == "Bandwidth" && row[1] == "20");
                 Assert.DoesNotContain(grid, row => row[0] == "Mailboxes");
@@ -90,8 +92,11 @@ namespace ElroLix.Tests
             AddPlan("btnAddPlan", "Silver", "Windows", "DiskSpace", "500", "Bandwidth", "10");
             foreach (var button in new[] { "btnEditPlan", "btnEditPlanSOAP" })
             {
-                var page = WithResources("PlanManager/PMEditPlan.aspx", "DiskSpace", "700", "Sites", "3");
+                var page = WithResources("PlanManager/PMEditPlan.aspx", "DiskSpace", "700", "Sites", "3", "Mail", "1");
                 new Browser().Get("PlanManager/PMEditPlan.aspx");
+                page = Click(page, "Edit", 0);
+                page = Click(page, "Delete", 2);
+                Assert.Contains(">Add</a>", page.Html);
                 page = browser.Submit(page, button, Browser.Login(owner, "tbPlanName", "Silver", "tbDesc", "By " + button, "cmbStatus", "Inactive"));
                 Assert.Equal("Plan Silver was changed.", page.Text("lblError"));
                 Assert.Equal("Green", page.Color("lblError"));
@@ -100,9 +105,11 @@ namespace ElroLix.Tests
                 Assert.Contains("<PlanDescription>By " + button + "</PlanDescription>", xml);
                 Assert.Contains("<Status>Inactive</Status>", xml);
                 Assert.DoesNotContain("Bandwidth", xml);
+
+                var none = browser.Post("PlanManager/PMEditPlan.aspx", button, Browser.Login(owner, "tbPlanName", "Silver"));
+                Assert.Equal("Plan Silver was changed.", none.Text("lblError"));
+                Assert.DoesNotContain("<Resource ", Details("btnGetPlanDetail", "Silver"));
             }
-            var none = browser.Post("PlanManager/PMEditPlan.aspx", "btnEditPlanSOAP", Browser.Login(owner, "tbPlanName", "Silver"));
-            Assert.Equal("Plan Silver was changed.", none.Text("lblError"));
         }
 
         [Fact]
